@@ -36,6 +36,42 @@ namespace VelleVik
         /// ファイルのフォーマットが不正な場合
         /// </summary>
         private const int FILE_FORMAT_ERROR = -1;
+
+        private const int INT0 = 0;
+        private const bool DEFAULT_FLAG_TRUE = true;
+        private const int FORMAT_ERROR = -1;
+        private const int FORMAT_SUCCESS = 0;
+        private const string DEF_KEY_SELECT = "Select";
+
+        /// <summary>
+        /// Section and keys of the chart settings, as TotalSetForm reads them back
+        /// </summary>
+        private const string GRAPH_KEY = "Graph";
+        private const string GRAPH_SHEETS_KEY = "Sheets";
+        private const string GRAPH_FEES_KEY = "Fees";
+        private const string GRAPH_TIME_KEY = "Time";
+        private const string GRAPH_PAGES_KEY = "Pages";
+        private const string GRAPH_JOBS_KEY = "Jobs";
+        private const string DQ_SECT_GRAPH_UNIT = "GraphUnit";
+
+        /// <summary>
+        /// Classification section, its keys, and their ClassListBox positions
+        /// </summary>
+        private const string DQ_SECT_CLASS = "Classification";
+        private const string DQ_KEY_P = "Printer";
+        private const string DQ_KEY_PG = "PrinterGroup";
+        private const string DQ_KEY_U = "User";
+        private const string DQ_KEY_UI = "UserID";
+        private const string DQ_KEY_UG = "UserGroup";
+        private const string DQ_KEY_M = "Month";
+        private const string DQ_KEY_D = "Day";
+        private const int DQ_LIST_KEY_P = 0;
+        private const int DQ_LIST_KEY_PG = 1;
+        private const int DQ_LIST_KEY_U = 2;
+        private const int DQ_LIST_KEY_UI = 3;
+        private const int DQ_LIST_KEY_UG = 4;
+        private const int DQ_LIST_KEY_M = 5;
+        private const int DQ_LIST_KEY_D = 6;
         #endregion フィールド
 
         #region プライベート変数

@@ -295,7 +295,7 @@ namespace VelleVik.Util
 
                     // The size is read from disk before every entry, not tracked in memory.
                     FileInfo fileInfo = new FileInfo(logObj.DefaultFileLogWriter.FullLogFileName);
-                    long fileSize = fileInfo.Length;//Bytes
+                    long fileSize = fileInfo.Exists ? fileInfo.Length : 0;//Bytes
 
                     int blockSize = 4096;
                     int intFileSize = (int)fileSize;

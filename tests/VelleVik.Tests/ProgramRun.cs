@@ -1,0 +1,214 @@
+/*
+ * Runs VelleVik.exe the way a user starts it: its Main, in an AppDomain of its own whose folder is
+ * a fresh copy of the program folder and whose config is that folder's VelleVik.exe.config. The
+ * test body runs in the same domain on the test thread and drives the forms on the UI thread.
+ */
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VelleVik.Tests
+{
+    internal static class ProgramRun
+    {
+        /// <summary>
+        /// Copies the program folder, lets prepare change the copy, then runs body in a domain
+        /// there. A failure in body fails the test with its text.
+        /// </summary>
+        public static void Run(CrossAppDomainDelegate body, Action<string> prepare = null)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "VelleVikTest_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+            {
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            }
+            prepare?.Invoke(folder);
+            AppDomainSetup setup = new AppDomainSetup
+            {
+                ApplicationBase = folder,
+                ConfigurationFile = Path.Combine(folder, "VelleVik.exe.config")
+            };
+            AppDomain domain = AppDomain.CreateDomain("VelleVik", null, setup);
+            try
+            {
+                domain.DoCallBack(new Body { Inner = body }.Run);
+                string failure = (string)domain.GetData("failure");
+                Assert.True(failure == null, failure);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Serializable]
+        private class Body
+        {
+            public CrossAppDomainDelegate Inner;
+
+            public void Run()
+            {
+                try
+                {
+                    Inner();
+                }
+                catch (Exception e)
+                {
+                    AppDomain.CurrentDomain.SetData("failure", e.ToString());
+                }
+                finally
+                {
+                    Ui.Stop();
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Drives the program's forms from the test thread (inside the program's domain).
+    /// </summary>
+    internal static class Ui
+    {
+        private static Thread uiThread;
+        private static Exception uiFailure;
+
+        /// <summary>The program folder (the exe's folder).</summary>
+        public static string Folder => AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>Starts VelleVik.exe's Main on a UI thread of its own.</summary>
+        public static void Start()
+        {
+            uiThread = new Thread(() =>
+            {
+                try
+                {
+                    AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Folder, "VelleVik.exe"));
+                }
+                catch (Exception e)
+                {
+                    uiFailure = e;
+                }
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.Start();
+        }
+
+        /// <summary>True once the program's Main has returned.</summary>
+        public static bool Ended(int milliseconds = 10000) => uiThread.Join(milliseconds);
+
+        public static T WaitForm<T>() where T : Form => (T)WaitForm(form => form is T);
+
+        /// <summary>Waits for a shown form that matches.</summary>
+        public static Form WaitForm(Func<Form, bool> match)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(30);
+            while (DateTime.Now < deadline)
+            {
+                Form form = OpenForms().FirstOrDefault(f => match(f) && f.Visible && f.IsHandleCreated);
+                if (form != null)
+                {
+                    Thread.Sleep(100);
+                    return form;
+                }
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("No such form (" + uiFailure + "); open: " + string.Join(", ", OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'")));
+        }
+
+        public static Form[] OpenForms()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().ToArray();
+            }
+            catch (InvalidOperationException)
+            {
+                return new Form[0];
+            }
+        }
+
+        /// <summary>Runs action on the UI thread and waits for it.</summary>
+        public static void Do(Control control, Action action) => control.Invoke(action);
+
+        /// <summary>Runs a function on the UI thread and returns its result.</summary>
+        public static T Read<T>(Control control, Func<T> function) => (T)control.Invoke(function);
+
+        /// <summary>Starts action on the UI thread without waiting, for one that opens a modal dialog.</summary>
+        public static void Post(Control control, Action action) => control.BeginInvoke(action);
+
+        /// <summary>A field of any access, declared on the object's class or a base class.</summary>
+        public static T Get<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (field != null)
+                {
+                    return (T)field.GetValue(target);
+                }
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Clicks a button or menu item of form on the UI thread without waiting (it may open a
+        /// modal dialog). A menu item is clicked as its menu would, which works while it is hidden.
+        /// </summary>
+        public static void Click(Form form, string name)
+        {
+            object item = Get<object>(form, name);
+            if (item is ToolStripItem)
+            {
+                MethodInfo onClick = typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                Post(form, () => onClick.Invoke(item, new object[] { EventArgs.Empty }));
+            }
+            else
+            {
+                Post(form, ((Button)item).PerformClick);
+            }
+        }
+
+        /// <summary>Waits for a message box, answers it with the button of answer and returns its text.</summary>
+        public static string Answer(DialogResult answer = DialogResult.OK)
+        {
+            Form box = WaitForm(form => form.GetType().Name == "MessageBoxForm");
+            string text = Get<string>(box, "msgbox_text");
+            Button button = Get<Button[]>(box, "buttons").First(b => b != null && b.Text.Replace("&", "") == answer.ToString());
+            Do(box, button.PerformClick);
+            DateTime deadline = DateTime.Now.AddSeconds(10);
+            while (OpenForms().Contains(box) && DateTime.Now < deadline)
+            {
+                Thread.Sleep(50);
+            }
+            return text;
+        }
+
+        /// <summary>Ends the program if it still runs.</summary>
+        public static void Stop()
+        {
+            if (uiThread == null)
+            {
+                return;
+            }
+            foreach (Form form in OpenForms().Take(1))
+            {
+                try
+                {
+                    Post(form, Application.Exit);
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+            uiThread.Join(10000);
+        }
+    }
+}
