@@ -183,12 +183,26 @@ namespace VelleVik.Tests
             string text = Get<string>(box, "msgbox_text");
             Button button = Get<Button[]>(box, "buttons").First(b => b != null && b.Text.Replace("&", "") == answer.ToString());
             Do(box, button.PerformClick);
+            WaitClosed(box);
+            return text;
+        }
+
+        /// <summary>
+        /// Waits until form has closed and the UI thread has finished what followed its closing.
+        /// </summary>
+        public static void WaitClosed(Form form)
+        {
             DateTime deadline = DateTime.Now.AddSeconds(10);
-            while (OpenForms().Contains(box) && DateTime.Now < deadline)
+            while (OpenForms().Contains(form) && DateTime.Now < deadline)
             {
                 Thread.Sleep(50);
             }
-            return text;
+            Thread.Sleep(300);
+            Form other = OpenForms().FirstOrDefault(f => f.IsHandleCreated);
+            if (other != null)
+            {
+                Do(other, () => { });
+            }
         }
 
         /// <summary>Ends the program if it still runs.</summary>
