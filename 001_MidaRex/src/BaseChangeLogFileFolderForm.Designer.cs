@@ -93,8 +93,6 @@ namespace MidaRex
             // BaseChangeLogFileFolderForm
             // 
             this.AcceptButton = this.OKButton;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.CancelButtonOriginal;
             this.ClientSize = new System.Drawing.Size(382, 109);
             this.Controls.Add(this.FolderLabel);

@@ -74,8 +74,6 @@ namespace MidaRex
             // BaseChargeUnitForm
             // 
             this.AcceptButton = this.OKButton;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.CancelButtonOriginal;
             this.ClientSize = new System.Drawing.Size(260, 111);
             this.Controls.Add(this.UnitLabel);

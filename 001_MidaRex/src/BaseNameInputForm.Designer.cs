@@ -80,8 +80,6 @@ namespace MidaRex
             // BaseNameInputForm
             // 
             this.AcceptButton = this.OKButton;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.CancelButtonOriginal;
             this.ClientSize = new System.Drawing.Size(270, 118);
             this.Controls.Add(this.NameLabel);

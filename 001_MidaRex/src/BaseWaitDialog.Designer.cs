@@ -68,8 +68,6 @@ namespace MidaRex
             // 
             // BaseWaitDialog
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(285, 122);
             this.Controls.Add(this.MessageLabel);
             this.Controls.Add(this.ProgressLabel);
