@@ -295,9 +295,6 @@ namespace VelleVik
 
                 List<string> userGroupList = new List<string>();
 
-                // Set once the scan moves on to a following section.
-                bool rollUpFlag = false;
-
                 // The only way out of this loop is the break, which happens when a section has
                 // neither its first UserID key nor a Series key.
                 while (true)
@@ -331,7 +328,6 @@ namespace VelleVik
                         // Moves on to the next section and restarts the key numbering there.
                         seriesNumber++;
                         userIDNumber = 1;
-                        rollUpFlag = true;
                     }
                     //ログ集計のひとつのユーザIDの行の絞り込み
                     //ユーザIDの取得
@@ -395,18 +391,10 @@ namespace VelleVik
                     }
 
                     //ループに入ってseries番号を送ってしまっているので、
-                    //文字数がインクリメントされてしまっているので、１文字削る
-                    seriestring.Remove(seriestring.Length - seriesNumber.ToString().Length,
-                        seriesNumber.ToString().Length);
-
-                    useridstring.Remove(useridstring.Length - userIDNumber.ToString().Length,
-                        userIDNumber.ToString().Length);
-
-                    if(!rollUpFlag)
-                    {
-                        userIDNumber++;
-                        rollUpFlag = false;
-                    }
+                    // The numbers appended at the top of the loop are cut off again, leaving the two
+                    // prefixes for the next pass.
+                    seriestring.Length = "UserIDSeries_".Length;
+                    useridstring.Length = "UserID_".Length;
                 }
 
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodEnd);
@@ -1310,11 +1298,12 @@ namespace VelleVik
 		{
 			// Walks the current log one job at a time for the classification column headerName.
 			// With a log number column, a job is every row with LogNo equal to a counter that
-			// starts at the first row's number and goes up by one. The walk stops at the first
-			// number that has no rows, or whose first row has no time or a time outside the range.
-			// Without a log number column, each row is its own job. For example, numbers 7, 7, 8
-			// in range with no 9: job 7 (two rows) and job 8 are totalled, then the lookup for 9
-			// is empty and the walk ends.
+			// starts at the first row's number and goes up by one. A job whose first row is timed
+			// before the range is skipped; the walk stops at the first number that has no rows, or
+			// whose first row has no time or a time at or after the end of the range. Without a
+			// log number column, each row is its own job. For example, numbers 7, 7, 8 in range
+			// with no 9: job 7 (two rows) and job 8 are totalled, then the lookup for 9 is empty
+			// and the walk ends.
 			try
 			{
 			// The inner try wraps errors, and the outer finally writes the end trace on every
@@ -1445,9 +1434,15 @@ namespace VelleVik
 
 						if (flag == true)
 						{
-							// An out-of-range or undated job clears dataRow, which reaches the
-							// break below and ends the whole walk, not just that job.
-							if (!(date >= startDate && date < endDate))
+							// A job before the start is skipped and the walk goes on with the next
+							// number. A job at or after the end, or an undated job, clears
+							// dataRow, which reaches the break below and ends the walk.
+							if (date < startDate)
+							{
+								logNo++;
+								continue;
+							}
+							if (!(date < endDate))
 							{
 								dataRow = null;
 							}

@@ -658,8 +658,6 @@ namespace VelleVik
                 // ユーザーID
                 string nowUserID;
 
-                bool isNextGroup = false;
-
                 // The only way out of this loop, apart from an exception, is the break taken when
                 // a group section has neither a first member nor a Series key.
                 while (true)
@@ -694,7 +692,6 @@ namespace VelleVik
                         }
                         groupCount++;
                         withinGroupCount = 1;
-                        isNextGroup = true;
                     }
                     // name.grpのIDとraw.csvのIDが一緒
                     else if (nowUserID.Equals(headerValue))
@@ -752,16 +749,10 @@ namespace VelleVik
                         withinGroupCount++;
                     }
 
-                    // Removes from each builder as many trailing characters as the current counter
-                    // has digits, before the next pass appends fresh numbers.
-                    seriesLine.Remove(seriesLine.Length - groupCount.ToString().Length, groupCount.ToString().Length);
-                    idLine.Remove(idLine.Length - withinGroupCount.ToString().Length, withinGroupCount.ToString().Length);
-
-                    if (!isNextGroup)
-                    {
-                        withinGroupCount++;
-                        isNextGroup = false;
-                    }
+                    // Cuts the appended numbers off each builder, leaving the prefixes for the next
+                    // pass to append fresh numbers.
+                    seriesLine.Length = "UserIDSeries_".Length;
+                    idLine.Length = "UserID_".Length;
 
                 }
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodEnd);

@@ -759,6 +759,7 @@ namespace VelleVik
                     // Only Select mode needs explicit aggregation items, since All mode takes
                     // every entry.
                     stringBuilder.Append(ResourceUtil.GetResourceString("Message_27"));
+                    stringBuilder.Append("\n");
                 }
 
                 //グラフタブの集計項目が集計対象ﾘｽﾄにチェックされていなければエラー
@@ -1095,6 +1096,9 @@ namespace VelleVik
                 this.Execute(0);					//集計処理実行
                 if (closeFlag)                          //エラーが発生していなければフォームは閉じる
                 {
+                    // Execute leaves the form disabled after a tally, and Mono does not close a
+                    // disabled form.
+                    this.Enabled = true;
                     this.Close();
                 }
                 else
