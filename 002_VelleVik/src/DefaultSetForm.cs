@@ -184,9 +184,9 @@ namespace VelleVik
             // Writes the state of all controls to the INI file named by iniFile. Type 0 is the
             // Save button: it may refuse, may ask before overwriting, and records iniFile as the
             // current summary settings file. Any other type, such as 1 from WriteSettingFile,
-            // skips those steps and writes at once. Returns INT0 on every path except an
-            // unexpected exception, which returns FORMAT_ERROR. closeFlag is set false on each
-            // refusal, on Cancel and on any exception.
+            // skips those steps and writes at once. Returns FORMAT_ERROR when the chart check
+            // refuses and on an unexpected exception, INT0 otherwise. closeFlag is set false on
+            // each refusal, on Cancel and on any exception.
             try
             {
                 TraceUtil.WriteLog(TraceEventType.Verbose, "Method Start");
@@ -202,7 +202,7 @@ namespace VelleVik
                     MessageBox.Show(message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     closeFlag = false;
                     TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodEnd);
-                    return (INT0);
+                    return (FORMAT_ERROR);
                 }
 
                 //保存ボタン押下時にファイルデフォルトフラグを判定
@@ -1097,12 +1097,21 @@ namespace VelleVik
             {
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
 
-                // iniFile is shared with Execute and is left at filePath afterwards.
+                // iniFile is shared with Execute and is left at filePath after a write.
                 // ChangeDefaults puts the old value back itself; Save As does not, so later Save
-                // button presses write to the Save As file and record it as current.
+                // button presses write to the Save As file and record it as current. A refused
+                // or failed write puts the old value back here.
+                string temp = iniFile;
                 iniFile = filePath;
                 // 総括設定ファイル書込
                 int result = this.Execute(1);
+                // Execute clears closeFlag when it refuses; only the Save button's own refusals
+                // may keep the dialog open.
+                closeFlag = true;
+                if (result != INT0)
+                {
+                    iniFile = temp;
+                }
                 TraceUtil.WriteLog(TraceEventType.Verbose, "WriteFile:" + filePath + ",ReadType:" + type + ",Result:" + "-");
 
                 if (type == 1 && result == INT0)
