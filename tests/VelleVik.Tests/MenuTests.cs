@@ -49,6 +49,7 @@ namespace VelleVik.Tests
             Ui.Do(form, Ui.Get<Button>(form, "OKButton").PerformClick);
             Assert.Equal("EUR", ToolMenuForm.ChargeUnit);
             Assert.Equal("EUR", Config.Get(Ui.Folder, "SelectedUnit"));
+            Assert.Contains("libKERNEL32.so", File.ReadAllText(Path.Combine(Ui.Folder, "VelleVik.exe.config")));
         }
 
         [Fact]

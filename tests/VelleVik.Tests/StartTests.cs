@@ -17,6 +17,7 @@ namespace VelleVik.Tests
             {
                 Config.Set(folder, "PrintPaperSize", "Letter");
                 Config.Set(folder, "Location", folder);
+                Config.Set(folder, "SwitchLevel", "4");
             });
         }
 
