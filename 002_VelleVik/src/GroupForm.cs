@@ -287,7 +287,7 @@ namespace VelleVik
                     for (int secondIndex = 0; secondIndex < hierarchyNum; secondIndex++)
                     {
                         // Keys are 1-based: index 0 turns the prefix into Printer_1 (or UserID_1),
-                        // and the trailing character is removed again after the read.
+                        // and the number is cut back to the prefix again after the read.
                         stringBuf.Append((secondIndex + 1).ToString());
                         // The value is a quoted printer name and port pair, or a single user ID;
                         // AddChild rejects any other shape.
@@ -296,8 +296,8 @@ namespace VelleVik
                         // The entity goes under the group AddGroup just left in lastGroupNode.
                         AddChild(series, value, type, GroupTree, lastGroupNode);
 
-                        //次の値をセットするために最終文字を削除
-                        stringBuf.Remove((stringBuf.Length - 1), 1);
+                        //次の値をセットするために付けた番号を削除
+                        stringBuf.Length = stringBuf.ToString().LastIndexOf('_') + 1;
                     }
                 }
 
@@ -1209,9 +1209,9 @@ namespace VelleVik
                 //ドロップされているデータがTreeNodeであるか確認
                 if (e.Data.GetDataPresent(typeof(TreeNode)))
                 {
-                    // KeyState bit 8 is the Ctrl key: a Ctrl-drag copies, so ItemDrag leaves the
-                    // original in place afterwards.
-                    if (((e.KeyState & 8) == 8) && ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy))
+                    // A Ctrl-drag copies, so DragDrop leaves the original in place. The Ctrl key is
+                    // read from ModifierKeys, as Mono passes no KeyState to DragOver.
+                    if (((Control.ModifierKeys & Keys.Control) == Keys.Control) && ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy))
                     {
                         //Ctrlキーが押されている場合はコピー
                         e.Effect = DragDropEffects.Copy;
@@ -1260,8 +1260,8 @@ namespace VelleVik
                                     && ((dragDropNode.Text.Equals("0")) || (dragDropNode.Text.Equals("1879048192"))))
                                 {
                                     // For a reserved user ID the effect is left unchanged but
-                                    // dropCancel is set; ItemDrag reads it after the drag and then
-                                    // does not remove the original.
+                                    // dropCancel is set; DragDrop then refuses the drop, so the
+                                    // original stays.
                                     dropCancel = true;
                                     TraceUtil.WriteLog(TraceEventType.Warning, "userID is reservation");
                                 }
@@ -1356,19 +1356,25 @@ namespace VelleVik
                                 // refuses the drop.
                                 if (!(ExistNode(targetNode, index)))
                                 {
-                                    // A clone is added; the original stays until ItemDrag removes
-                                    // it after a Move, so a Ctrl-drag copy leaves both.
+                                    // A clone is added and a Move then removes the original, so a
+                                    // Ctrl-drag copy leaves both. The removal is done here, not
+                                    // after DoDragDrop in ItemDrag: Mono may end DoDragDrop before
+                                    // the drop arrives.
                                     TreeNode dropNode = (TreeNode)dragDropNode.Clone();
                                     targetNode.Nodes.Add(dropNode);
                                     targetNode.Expand();
                                     // Selecting the new node makes it the current node after the
                                     // drop.
                                     targetTreeView.SelectedNode = dropNode;
+                                    if (e.Effect == DragDropEffects.Move)
+                                    {
+                                        dragDropNode.Remove();
+                                    }
                                 }
                                 else
                                 {
-                                    // dropCancel stops ItemDrag from removing the original after a
-                                    // refused duplicate.
+                                    // A refused duplicate leaves the original; ItemDrag logs the
+                                    // cancel.
                                     dropCancel = true;
 
                                     // userIDInputForm is only created in user mode, so a non-null
@@ -1430,23 +1436,14 @@ namespace VelleVik
                 // The dragged node is selected first so it is highlighted while it moves.
                 targetTreeView.SelectedNode = (TreeNode)e.Item;
                 // DoDragDrop blocks until the drop or cancel; meanwhile DragOver and DragDrop run
-                // and may set dragDropError and dropCancel, which are read next.
-                DragDropEffects effect = targetTreeView.DoDragDrop(e.Item, DragDropEffects.All);
+                // and may set dragDropError and dropCancel, which are read next (under Mono the
+                // drop may also come just after). DragDrop itself moves or copies the node.
+                targetTreeView.DoDragDrop(e.Item, DragDropEffects.All);
 
-                // An error takes priority: code 0010 is shown, the flag is reset and nothing is
-                // removed.
+                // An error takes priority: code 0010 is shown and the flag is reset.
                 if (!dragDropError)
                 {
-                    if (!dropCancel)
-                    {
-                        // After a Move the original is removed so only the clone added by DragDrop
-                        // remains; a Copy or None leaves it.
-                        if ((effect & DragDropEffects.Move) == DragDropEffects.Move)
-                        {
-                            targetTreeView.Nodes.Remove((TreeNode)e.Item);
-                        }
-                    }
-                    else
+                    if (dropCancel)
                     {
                         TraceUtil.WriteLog(TraceEventType.Warning, "Drag & Drop is canceled");
 
@@ -1640,9 +1637,9 @@ namespace VelleVik
                     // Each pass descends to one leaf and writes one section for it.
                     SearchChildNode(ref node, out stringBufForSeries);
 
-                    // Replaces the last character with count, e.g. PrinterSeries_x becomes
-                    // PrinterSeries_1.
-                    keyBuf.Remove((keyBuf.Length - 1), 1);
+                    // Replaces everything after the '_' with count, e.g. PrinterSeries_x becomes
+                    // PrinterSeries_1 and PrinterSeries_10 becomes PrinterSeries_11.
+                    keyBuf.Length = keyBuf.ToString().LastIndexOf('_') + 1;
                     keyBuf.Append(count);
                     
                     //Groupの場合
@@ -1754,8 +1751,9 @@ namespace VelleVik
                         // siblings are written into this section as Printer_1, Printer_2 ... or
                         // UserID_1 ...
                         int index = 1;
-                        // The placeholder at the end of nodeKey is replaced by the entity index.
-                        nodeKey.Remove(nodeKey.Length - 1, 1);
+                        // The placeholder or number after the '_' of nodeKey is replaced by the
+                        // entity index.
+                        nodeKey.Length = nodeKey.ToString().LastIndexOf('_') + 1;
                         nodeKey.Append(index);
 
                         seriesBuf.Append(compareToPreviousSeries);
@@ -1784,7 +1782,7 @@ namespace VelleVik
                                 break;
                             }
 
-                            nodeKey.Remove(nodeKey.Length - 1, 1);
+                            nodeKey.Length = nodeKey.ToString().LastIndexOf('_') + 1;
                             index++;
                             nodeKey.Append(index);
                             node = node.NextNode;

@@ -31,9 +31,9 @@ namespace VelleVik
             // 
             // OKButton
             // 
-            this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKButton.TabIndex = 2;
             this.OKButton.Click += new System.EventHandler(this.OKButton_Click);
+            this.OKButton.Click += new System.EventHandler(this.OKButton_Accept);
             // 
             // CancelButtonOriginal
             // 

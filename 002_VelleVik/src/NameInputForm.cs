@@ -2,9 +2,10 @@
  * Dialog for entering either a group name or a numeric user ID, chosen by the type given to the
  * constructor, which refuses blank, reserved or duplicate values before it closes. Two text boxes
  * share the dialog: NodeTextBox2 takes free text up to 32 characters for groups, and NodeTextBox
- * takes a ten-digit masked ID; only one is visible. The OK button always tries to close the form.
- * OKButton_Click sets closeFlag to false on any failed check, and NameInputForm_FormClosing then
- * cancels that one close. Validation reads the node selected in GroupForm and the mode in
+ * takes a ten-digit masked ID; only one is visible. The OK button has no DialogResult of its own
+ * (Mono raises FormClosing before Click): OKButton_Click sets closeFlag to false on any failed
+ * check, and OKButton_Accept, which runs after it, closes the form with OK only when the flag is
+ * still true. Validation reads the node selected in GroupForm and the mode in
  * GroupForm.NameInputType, and the caller reads the accepted value back through GetText.
  */
 using System;
@@ -96,7 +97,7 @@ namespace VelleVik
                     NodeTextBox.ImeMode = ImeMode.Disable;
                     formType = 1;
                     NodeTextBox2.Visible = false;
-                    NodeTextBox.Text = name;
+                    NodeTextBox.Text = name ?? "";
                     // The focus handler is attached only in ID mode, where the first focus selects
                     // the preset ID.
                     NodeTextBox.GotFocus += new EventHandler(NodeTextBox_GotFocus);
@@ -279,8 +280,8 @@ namespace VelleVik
                         {
                             WarningEntity(nodeText);
                         }
-                        // Keeps the dialog open through NameInputForm_FormClosing so the user can
-                        // correct the value.
+                        // Keeps the dialog open (OKButton_Accept does not close it) so the user
+                        // can correct the value.
                         closeFlag = false;
                     }
 
@@ -362,6 +363,21 @@ namespace VelleVik
         }
 
         #region Event handler
+        /// <summary>
+        /// OK button click EventHandler, after OKButton_Click: closes the form with OK when no
+        /// check refused the entry, and resets the flag so a later close is not cancelled.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OKButton_Accept(Object sender, EventArgs e)
+        {
+            if (closeFlag)
+            {
+                this.DialogResult = DialogResult.OK;
+            }
+            closeFlag = true;
+        }
+
         /// <summary>
         /// Cancel button click EventHandler
         /// </summary>
