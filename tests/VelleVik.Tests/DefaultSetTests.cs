@@ -39,29 +39,10 @@ namespace VelleVik.Tests
         private static T Open<T>(string item, ToolMenuForm menu = null) where T : Form
         {
             Ui.Click(menu ?? Ui.WaitForm<ToolMenuForm>(), item);
-            return Loaded(Ui.WaitForm<T>());
+            return Ui.Loaded(Ui.WaitForm<T>());
         }
 
-        /// <summary>
-        /// Waits for the end of Load or a message box it shows: under Mono a dialog is shown, and
-        /// Invoke runs on the caller's thread, until its Load has returned.
-        /// </summary>
-        private static T Loaded<T>(T form) where T : Form
-        {
-            Until(() => form.InvokeRequired || Ui.OpenForms().Any(f => f.GetType().Name == "MessageBoxForm"));
-            return form;
-        }
-
-        private static bool Until(Func<bool> done)
-        {
-            for (int i = 0; i < 400 && !done(); i++)
-            {
-                Thread.Sleep(50);
-            }
-            return done();
-        }
-
-        private static bool Closed(Form form) => Until(() => !Ui.OpenForms().Contains(form));
+        private static bool Closed(Form form) => Ui.Until(() => !Ui.OpenForms().Contains(form));
 
         /// <summary>Waits for the UI thread to finish the handler it runs (or to show a box).</summary>
         private static void Sync() => Ui.Read(Ui.WaitForm<ToolMenuForm>(), () => 0);
@@ -79,17 +60,9 @@ namespace VelleVik.Tests
 
         private static void Check(Form d, string list, int index, bool value) => Ui.Do(d, () => Ui.Get<CheckedListBox>(d, list).SetItemChecked(index, value));
 
-        /// <summary>Types path into the open Mono file dialog and presses its Open/Save button.</summary>
         private static void ChooseFile(string path)
         {
-            Form form = Ui.WaitForm(f => f.GetType().Name == "DialogForm");
-            object dialog = Ui.Get<object>(form, "owner");
-            Ui.Do(form, () =>
-            {
-                Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
-            });
-            Closed(form);
+            Ui.ChooseFile(path);
             Sync();
         }
 
@@ -258,7 +231,7 @@ namespace VelleVik.Tests
             Ui.Start();
             Ui.Click(Ui.WaitForm<ToolMenuForm>(), "ChangeResultFormMenuItem");
             Assert.Contains("not found", Answer());
-            DefaultSetForm d = Loaded(Ui.WaitForm<DefaultSetForm>());
+            DefaultSetForm d = Ui.Loaded(Ui.WaitForm<DefaultSetForm>());
             Assert.Equal("Setting file: Default", Label(d));
             Ui.Click(d, "OKButton");
             Assert.Contains("Use Save As", Answer());

@@ -193,7 +193,7 @@ namespace VelleVik.Tests
             Ui.Click(Ui.WaitForm<ToolMenuForm>(), menuItem);
             GroupForm g = Ui.WaitForm<GroupForm>();
             // The form shows while Load still builds the tree; Load publishes it last.
-            Assert.True(Until(() => Ui.Read(g, () => GroupForm.GroupTreeView == TreeOf(g))), "tree not loaded");
+            Assert.True(Ui.Until(() => Ui.Read(g, () => GroupForm.GroupTreeView == TreeOf(g))), "tree not loaded");
             return g;
         }
 
@@ -203,7 +203,7 @@ namespace VelleVik.Tests
         private static void Expect(GroupForm g, string expected)
         {
             Func<string> tree = () => Ui.Read(g, () => Text(TreeOf(g).Nodes[0]));
-            Until(() => tree() == expected);
+            Ui.Until(() => tree() == expected);
             Assert.Equal(expected, tree());
         }
 
@@ -258,15 +258,7 @@ namespace VelleVik.Tests
             Gone(form);
         }
 
-        private static void Gone(Form form) => Assert.True(Until(() => !Ui.OpenForms().Contains(form)), form.Text + " did not close");
-
-        private static bool Until(Func<bool> done)
-        {
-            for (DateTime deadline = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < deadline; Thread.Sleep(50))
-            {
-            }
-            return done();
-        }
+        private static void Gone(Form form) => Assert.True(Ui.Until(() => !Ui.OpenForms().Contains(form)), form.Text + " did not close");
 
         private const string X11 = "libX11.so.6", Xtst = "libXtst.so.6";
         [DllImport(X11)] private static extern IntPtr XOpenDisplay(string name);

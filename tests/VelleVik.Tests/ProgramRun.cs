@@ -205,6 +205,38 @@ namespace VelleVik.Tests
             }
         }
 
+        /// <summary>Waits up to 20 seconds for condition and returns it.</summary>
+        public static bool Until(Func<bool> condition)
+        {
+            for (DateTime deadline = DateTime.Now.AddSeconds(20); !condition() && DateTime.Now < deadline; Thread.Sleep(50))
+            {
+            }
+            return condition();
+        }
+
+        /// <summary>
+        /// Waits for the end of form's Load or a message box it shows: under Mono a dialog is shown,
+        /// and Invoke on it runs on the caller's thread, until its Load has returned.
+        /// </summary>
+        public static T Loaded<T>(T form) where T : Form
+        {
+            Until(() => form.InvokeRequired || OpenForms().Any(f => f.GetType().Name == "MessageBoxForm"));
+            return form;
+        }
+
+        /// <summary>Types path into the open (Mono) file dialog and presses its Open/Save button.</summary>
+        public static void ChooseFile(string path)
+        {
+            Form form = Loaded(WaitForm(f => f.GetType().Name == "DialogForm"));
+            object dialog = Get<object>(form, "owner");
+            Do(form, () =>
+            {
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+            });
+            WaitClosed(form);
+        }
+
         /// <summary>Ends the program if it still runs.</summary>
         public static void Stop()
         {

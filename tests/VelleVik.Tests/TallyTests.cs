@@ -46,21 +46,7 @@ namespace VelleVik.Tests
             }
             Ui.Click(menu, "TotalButton");
             Assert.Equal(R("Message_30"), Ui.Answer().Trim());
-            return Ready(Ui.WaitForm<TotalSetForm>());
-        }
-
-        private static T Ready<T>(T form) where T : Form
-        {
-            Until(() => form.InvokeRequired);
-            return form;
-        }
-
-        private static void Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 600 && !condition(); i++)
-            {
-                Thread.Sleep(50);
-            }
+            return Ui.Loaded(Ui.WaitForm<TotalSetForm>());
         }
 
         private static T C<T>(TotalSetForm dlg, string name) => Ui.Get<T>(dlg, name);
@@ -119,19 +105,6 @@ namespace VelleVik.Tests
 
         private static string Rows(TotalData data) => string.Join(" | ", data.ListTable.Rows.Cast<DataRow>().Select(row => string.Join(" ", row.ItemArray)));
 
-        /// <summary>Answers the (Mono, managed) open file dialog with a file name.</summary>
-        private static void OpenFile(string path)
-        {
-            Form box = Ready(Ui.WaitForm(form => form.GetType().Name == "DialogForm"));
-            object dialog = Ui.Get<object>(box, "owner");
-            Ui.Do(box, () =>
-            {
-                Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
-            });
-            Until(() => !Ui.OpenForms().Contains(box));
-        }
-
         [Fact]
         public void DialogOpensWithPrinterTreeLogsAndDefaultSettings()
         {
@@ -171,14 +144,14 @@ namespace VelleVik.Tests
             TotalSetForm dlg = Open();
             Assert.False(Ui.Read(dlg, () => Nodes(C<TreeView>(dlg, "PrinterTree").Nodes).Any(n => n.Text.StartsWith("P3"))));
             Ui.Click(dlg, "ReadTotalSettingFileButton");
-            OpenFile(Path.Combine(Ui.Folder, "mine.ini"));
-            Until(() => Ui.Read(dlg, () => C<Label>(dlg, "TotalSetFileLabel").Text) == R("TotalSetLabelFileName") + "mine");
+            Ui.ChooseFile(Path.Combine(Ui.Folder, "mine.ini"));
+            Ui.Until(() => Ui.Read(dlg, () => C<Label>(dlg, "TotalSetFileLabel").Text) == R("TotalSetLabelFileName") + "mine");
             Assert.Equal(new[] { "User Name,Month", "Cost,Job Count,Printed Sheets,Color Pages,Monochrome Pages,A4 Sheets" },
                 Ui.Read(dlg, () => new[] { Checked(C<CheckedListBox>(dlg, "ClassListBox")), Checked(C<CheckedListBox>(dlg, "TotalListBox")) }));
             Assert.DoesNotContain(Ui.OpenForms(), form => form.GetType().Name == "MessageBoxForm");
             Ui.Click(dlg, "FileSetButton");
-            OpenFile(Path.Combine(Ui.Folder, "counter.csv"));
-            Until(() => Ui.Read(dlg, () => Nodes(C<TreeView>(dlg, "PrinterTree").Nodes).Any(n => n.Text.StartsWith("P3"))));
+            Ui.ChooseFile(Path.Combine(Ui.Folder, "counter.csv"));
+            Ui.Until(() => Ui.Read(dlg, () => Nodes(C<TreeView>(dlg, "PrinterTree").Nodes).Any(n => n.Text.StartsWith("P3"))));
             Assert.Equal("NoGroup True P3(USB001):2026/10~2026/12", Ui.Read(dlg, () => Node(dlg, "P3").Parent.Text + " " + Node(dlg, "P3").Checked + " " + Node(dlg, "P3").Text));
         }
 
@@ -204,14 +177,14 @@ namespace VelleVik.Tests
                 progress = Ui.Get<Label>(wait, "ProgressLabel").Text;
                 Ui.Get<Button>(wait, "CancelButtonOrg").PerformClick();
             });
-            Until(() => wait != null && wait.IsDisposed);
+            Ui.Until(() => wait != null && wait.IsDisposed);
             Assert.True(Ui.Read(dlg, () => dlg.Visible && dlg.Enabled));
             Assert.Equal("0%  (0/2)", progress);
             Assert.DoesNotContain(Ui.OpenForms(), form => form is ResultForm);
             // OK again: the tally runs to the end and the result window opens.
             Total total = Tally(dlg, () => wait = Ui.OpenForms().OfType<WaitDialog>().Single());
             Assert.Equal("100%  (2/2)", Ui.Get<Label>(wait, "ProgressLabel").Text);
-            Until(() => dlg.IsDisposed);
+            Ui.Until(() => dlg.IsDisposed);
             Assert.True(dlg.IsDisposed);
             Assert.Equal("Printer Cost Job Count Printed Sheets A4 Sheets", string.Join(" ", total.PrinterData.ListTable.Columns.Cast<DataColumn>()));
             Assert.Equal("P1(192.168.0.10) 9.00 3 8 3 | P2(192.168.0.11) 9.00 2 8 8 | P3(USB001) 1.00 1 2 2", Rows(total.PrinterData));
@@ -302,7 +275,7 @@ namespace VelleVik.Tests
             TotalSetForm dlg = Open();
             Choose(dlg, new DateTime(2026, 11, 3), new DateTime(2026, 11, 15), new[] { "Day" }, "Job Count");
             Assert.Equal("2026/11/03 1 | 2026/11/15 3", Rows(Tally(dlg).DateData));
-            Until(() => dlg.IsDisposed);
+            Ui.Until(() => dlg.IsDisposed);
             // A month without jobs: a result without rows, and no message.
             dlg = Open(Ui.WaitForm<ToolMenuForm>());
             Choose(dlg, new DateTime(2027, 1, 1), new DateTime(2027, 1, 31), new[] { "Printer" }, "Job Count");
