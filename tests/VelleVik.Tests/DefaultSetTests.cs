@@ -22,12 +22,7 @@ namespace VelleVik.Tests
         private static void Prepare(string folder)
         {
             Config.Set(folder, "SwitchLevel", "1");
-            Directory.CreateDirectory(Path.Combine(folder, "logs"));
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "logs")))
-            {
-                File.Copy(file, Path.Combine(folder, "logs", Path.GetFileName(file)));
-            }
-            Config.Set(folder, "FolderBrowser", Path.Combine(folder, "logs"));
+            Config.UseSampleData(folder, false);
             File.Copy(Path.Combine(folder, "VELROTROReportDefaultSetting.ini"), Path.Combine(folder, "Set.ini"));
             Config.Set(folder, "TotalSetFileName", Path.Combine(folder, "Set.ini"));
         }

@@ -22,15 +22,7 @@ namespace VelleVik.Tests
 
         private static void Prepare(string folder)
         {
-            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-            Directory.CreateDirectory(Path.Combine(folder, "logs"));
-            foreach (string log in Directory.GetFiles(Path.Combine(data, "logs")))
-            {
-                File.Copy(log, Path.Combine(folder, "logs", Path.GetFileName(log)));
-            }
-            File.Copy(Path.Combine(data, "PrnGrp.ini"), Path.Combine(folder, "PrnGrp.ini"), true);
-            File.Copy(Path.Combine(data, "UserGrp.ini"), Path.Combine(folder, "UserGrp.ini"), true);
-            Config.Set(folder, "FolderBrowser", Path.Combine(folder, "logs"));
+            Config.UseSampleData(folder, true);
             Config.Set(folder, "TotalSetFileName", Path.Combine(folder, "VELROTROReportDefaultSetting.ini"));
         }
 

@@ -17,18 +17,7 @@ namespace VelleVik.Tests
     public class TallyTests
     {
         /// <summary>The shared group files and logs, the log folder named in the config.</summary>
-        private static void Prepare(string folder)
-        {
-            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-            File.Copy(Path.Combine(data, "PrnGrp.ini"), Path.Combine(folder, "PrnGrp.ini"), true);
-            File.Copy(Path.Combine(data, "UserGrp.ini"), Path.Combine(folder, "UserGrp.ini"), true);
-            Directory.CreateDirectory(Path.Combine(folder, "logs"));
-            foreach (string file in Directory.GetFiles(Path.Combine(data, "logs")))
-            {
-                File.Copy(file, Path.Combine(folder, "logs", Path.GetFileName(file)));
-            }
-            Config.Set(folder, "FolderBrowser", Path.Combine(folder, "logs"));
-        }
+        private static void Prepare(string folder) => Config.UseSampleData(folder, true);
 
         private static string R(string key) => ResourceUtil.GetResourceString(key);
 
