@@ -30,6 +30,9 @@ namespace VelleVik.Tests
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
             }
             prepare?.Invoke(folder);
+            // Mono's file dialog starts in the desktop folder when its last folder is gone, and
+            // stops on a message box when that does not exist either.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             AppDomainSetup setup = new AppDomainSetup
             {
                 ApplicationBase = folder,
@@ -106,7 +109,7 @@ namespace VelleVik.Tests
 
         public static T WaitForm<T>() where T : Form => (T)WaitForm(form => form is T);
 
-        /// <summary>Waits for a shown form that matches.</summary>
+        /// <summary>Waits for a shown form that matches, and for the end of its Load (see Loaded).</summary>
         public static Form WaitForm(Func<Form, bool> match)
         {
             DateTime deadline = DateTime.Now.AddSeconds(30);
@@ -116,7 +119,7 @@ namespace VelleVik.Tests
                 if (form != null)
                 {
                     Thread.Sleep(100);
-                    return form;
+                    return Loaded(form);
                 }
                 Thread.Sleep(50);
             }
