@@ -34,7 +34,7 @@ namespace VelleVik.Tests
         private static T Open<T>(string item, ToolMenuForm menu = null) where T : Form
         {
             Ui.Click(menu ?? Ui.WaitForm<ToolMenuForm>(), item);
-            return Ui.Loaded(Ui.WaitForm<T>());
+            return Ui.WaitForm<T>();
         }
 
         private static bool Closed(Form form) => Ui.Until(() => !Ui.OpenForms().Contains(form));
@@ -226,7 +226,7 @@ namespace VelleVik.Tests
             Ui.Start();
             Ui.Click(Ui.WaitForm<ToolMenuForm>(), "ChangeResultFormMenuItem");
             Assert.Contains("not found", Answer());
-            DefaultSetForm d = Ui.Loaded(Ui.WaitForm<DefaultSetForm>());
+            DefaultSetForm d = Ui.WaitForm<DefaultSetForm>();
             Assert.Equal("Setting file: Default", Label(d));
             Ui.Click(d, "OKButton");
             Assert.Contains("Use Save As", Answer());

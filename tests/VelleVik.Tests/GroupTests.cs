@@ -258,7 +258,12 @@ namespace VelleVik.Tests
             Gone(form);
         }
 
-        private static void Gone(Form form) => Assert.True(Ui.Until(() => !Ui.OpenForms().Contains(form)), form.Text + " did not close");
+        private static void Gone(Form form)
+        {
+            Assert.True(Ui.Until(() => !Ui.OpenForms().Contains(form)), form.Text + " did not close");
+            // Lets GroupForm finish what follows the dialog before the next click.
+            Ui.WaitClosed(form);
+        }
 
         private const string X11 = "libX11.so.6", Xtst = "libXtst.so.6";
         [DllImport(X11)] private static extern IntPtr XOpenDisplay(string name);

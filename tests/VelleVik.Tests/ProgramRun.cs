@@ -41,7 +41,18 @@ namespace VelleVik.Tests
             AppDomain domain = AppDomain.CreateDomain("VelleVik", null, setup);
             try
             {
-                domain.DoCallBack(new Body { Inner = body }.Run);
+                // Mono now and then fails to load the body's type in a new domain ("Recursive type
+                // definition"), before the body runs; a second domain then loads it.
+                try
+                {
+                    domain.DoCallBack(new Body { Inner = body }.Run);
+                }
+                catch (TypeLoadException)
+                {
+                    AppDomain.Unload(domain);
+                    domain = AppDomain.CreateDomain("VelleVik", null, setup);
+                    domain.DoCallBack(new Body { Inner = body }.Run);
+                }
                 string failure = (string)domain.GetData("failure");
                 Assert.True(failure == null, failure);
             }
@@ -230,7 +241,7 @@ namespace VelleVik.Tests
         /// <summary>Types path into the open (Mono) file dialog and presses its Open/Save button.</summary>
         public static void ChooseFile(string path)
         {
-            Form form = Loaded(WaitForm(f => f.GetType().Name == "DialogForm"));
+            Form form = WaitForm(f => f.GetType().Name == "DialogForm");
             object dialog = Get<object>(form, "owner");
             Do(form, () =>
             {

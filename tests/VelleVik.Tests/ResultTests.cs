@@ -31,7 +31,7 @@ namespace VelleVik.Tests
         {
             Form[] before = Ui.OpenForms();
             Ui.Click(menu, "TotalButton");
-            TotalSetForm dlg = Ui.Loaded(Ui.WaitForm<TotalSetForm>());
+            TotalSetForm dlg = Ui.WaitForm<TotalSetForm>();
             Ui.Do(dlg, () =>
             {
                 Ui.Get<DateTimePicker>(dlg, "StartDateTime").Value = new DateTime(2026, from, 1);

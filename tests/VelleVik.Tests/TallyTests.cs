@@ -35,7 +35,7 @@ namespace VelleVik.Tests
             }
             Ui.Click(menu, "TotalButton");
             Assert.Equal(R("Message_30"), Ui.Answer().Trim());
-            return Ui.Loaded(Ui.WaitForm<TotalSetForm>());
+            return Ui.WaitForm<TotalSetForm>();
         }
 
         private static T C<T>(TotalSetForm dlg, string name) => Ui.Get<T>(dlg, name);
