@@ -7,6 +7,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -19,9 +20,10 @@ namespace VelleVik.Tests
     {
         /// <summary>
         /// Copies the program folder, lets prepare change the copy, then runs body in a domain
-        /// there. A failure in body fails the test with its text.
+        /// there, and afterRestart (if given) in a fresh domain on the same folder, as a second
+        /// start of the program. A failure in a body fails the test with its text.
         /// </summary>
-        public static void Run(CrossAppDomainDelegate body, Action<string> prepare = null)
+        public static void Run(CrossAppDomainDelegate body, Action<string> prepare = null, CrossAppDomainDelegate afterRestart = null)
         {
             string folder = Path.Combine(Path.GetTempPath(), "VelleVikTest_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -33,6 +35,21 @@ namespace VelleVik.Tests
             // Mono's file dialog starts in the desktop folder when its last folder is gone, and
             // stops on a message box when that does not exist either.
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            try
+            {
+                foreach (CrossAppDomainDelegate run in new[] { body, afterRestart }.Where(run => run != null))
+                {
+                    RunInDomain(folder, run);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        private static void RunInDomain(string folder, CrossAppDomainDelegate body)
+        {
             AppDomainSetup setup = new AppDomainSetup
             {
                 ApplicationBase = folder,
@@ -59,7 +76,6 @@ namespace VelleVik.Tests
             finally
             {
                 AppDomain.Unload(domain);
-                Directory.Delete(folder, true);
             }
         }
 
@@ -97,13 +113,17 @@ namespace VelleVik.Tests
         /// <summary>The program folder (the exe's folder).</summary>
         public static string Folder => AppDomain.CurrentDomain.BaseDirectory;
 
-        /// <summary>Starts VelleVik.exe's Main on a UI thread of its own.</summary>
-        public static void Start()
+        /// <summary>Starts VelleVik.exe's Main on a UI thread of its own, as user when one is given.</summary>
+        public static void Start(IPrincipal user = null)
         {
             uiThread = new Thread(() =>
             {
                 try
                 {
+                    if (user != null)
+                    {
+                        Thread.CurrentPrincipal = user;
+                    }
                     AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Folder, "VelleVik.exe"));
                 }
                 catch (Exception e)

@@ -3,6 +3,7 @@
  * settings: printer and month tables, five items, all five graphed, list and graph) opens
  * ResultForm with both tables, a total row and the graph tables for the A4 or Letter layout;
  * header clicks sort it with the total row kept last; ItemSettingForm removes items and graphs;
+ * Letter, chosen while a result window is open, gives the notice, the next window and the next start;
  * ToolMenuForm.ResultFormCount follows the open windows; a list-only view has no graphs, and a
  * period without jobs says No data.
  */
@@ -20,14 +21,14 @@ namespace VelleVik.Tests
     {
         private const string Head = "Printer|Cost (USD)|Job Count|Printed Sheets|Color Pages|Monochrome Pages";
 
-        private static void Prepare(string folder)
+        internal static void Prepare(string folder)
         {
             Config.UseSampleData(folder, true);
             Config.Set(folder, "TotalSetFileName", Path.Combine(folder, "VELROTROReportDefaultSetting.ini"));
         }
 
         /// <summary>Runs a tally from the main window and returns the result window it opens.</summary>
-        private static ResultForm Tally(ToolMenuForm menu, string view = "GraphListRadioButton", int from = 10, int to = 11)
+        internal static ResultForm Tally(ToolMenuForm menu, string view = "GraphListRadioButton", int from = 10, int to = 11)
         {
             Form[] before = Ui.OpenForms();
             Ui.Click(menu, "TotalButton");
@@ -50,7 +51,7 @@ namespace VelleVik.Tests
             Ui.Get<TabControl>(result, "tabControl").TabPages[page].Controls.Cast<Control>().ToArray();
 
         /// <summary>The list of a page: its header line, then one line per row.</summary>
-        private static string[] List(ResultForm result, int page) => Ui.Read(result, () =>
+        internal static string[] List(ResultForm result, int page) => Ui.Read(result, () =>
         {
             ListView list = Page(result, page).OfType<ListView>().Single();
             return new[] { string.Join("|", list.Columns.Cast<ColumnHeader>().Select(column => column.Text)) }
@@ -139,7 +140,7 @@ namespace VelleVik.Tests
         [Fact]
         public void LetterLayoutAfterPaperSizeChangeAndCountOfWindows()
         {
-            ProgramRun.Run(LetterLayoutAfterPaperSizeChangeAndCountOfWindowsBody, Prepare);
+            ProgramRun.Run(LetterLayoutAfterPaperSizeChangeAndCountOfWindowsBody, Prepare, LetterIsTickedAfterARestart);
         }
 
         private static void LetterLayoutAfterPaperSizeChangeAndCountOfWindowsBody()
@@ -151,6 +152,7 @@ namespace VelleVik.Tests
             Ui.Click(menu, "LetterToolStripMenuItem");
             // The notice appears because a result window is open.
             Assert.Equal("The new setting applies to result windows opened from now on.", Ui.Answer());
+            Assert.Equal("Letter", Config.Get(Ui.Folder, "PrintPaperSize"));
             ResultForm second = Tally(menu, "GraphRadioButton");
             Assert.Equal(new[] { "VelleVik.VELROTROReport_LetterBar1.rdlc", "VelleVik.VELROTROReport_A4Bar1List.rdlc" },
                 new[] { Report(second, 0)[0], Report(first, 0)[0] });
@@ -159,6 +161,14 @@ namespace VelleVik.Tests
             Ui.Do(first, first.Close);
             Ui.Do(second, second.Close);
             Assert.Equal(0, ToolMenuForm.ResultFormCount);
+        }
+
+        private static void LetterIsTickedAfterARestart()
+        {
+            Ui.Start();
+            ToolMenuForm menu = Ui.WaitForm<ToolMenuForm>();
+            Assert.Equal(new[] { false, true }, Ui.Read(menu, () => new[] {
+                Ui.Get<ToolStripMenuItem>(menu, "A4ToolStripMenuItem").Checked, Ui.Get<ToolStripMenuItem>(menu, "LetterToolStripMenuItem").Checked }));
         }
 
         [Fact]

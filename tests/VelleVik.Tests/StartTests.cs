@@ -1,9 +1,13 @@
 /*
- * The start: the main window opens as Program starts it and reads its settings, and a missing
- * config file stops the start with its error.
+ * The start: the main window opens as Program starts it and reads its settings, a user without
+ * the administrator role is warned and gets no settings menus, and a missing config file stops
+ * the start with its error.
  */
+using System;
 using System.IO;
+using System.Security.Principal;
 using System.Windows.Forms;
+using VelleVik.Util;
 using Xunit;
 
 namespace VelleVik.Tests
@@ -15,7 +19,6 @@ namespace VelleVik.Tests
         {
             ProgramRun.Run(MainWindowOpensWithItsSettingsBody, folder =>
             {
-                Config.Set(folder, "PrintPaperSize", "Letter");
                 Config.Set(folder, "Location", folder);
                 Config.Set(folder, "SwitchLevel", "4");
             });
@@ -25,11 +28,25 @@ namespace VelleVik.Tests
         {
             Ui.Start();
             ToolMenuForm menu = Ui.WaitForm<ToolMenuForm>();
-            Assert.Equal(new[] { false, true }, Ui.Read(menu, () => new[] {
-                Ui.Get<ToolStripMenuItem>(menu, "A4ToolStripMenuItem").Checked, Ui.Get<ToolStripMenuItem>(menu, "LetterToolStripMenuItem").Checked }));
             Ui.Click(menu, "ExitMenuItem");
             Assert.True(Ui.Ended(), "still running");
             Assert.True(File.Exists(Path.Combine(Ui.Folder, "VelleVik.log")));
+        }
+
+        [Fact]
+        public void UserWithoutAdministratorRightsIsWarnedAndGetsNoSettingsMenus()
+        {
+            ProgramRun.Run(UserWithoutAdministratorRightsIsWarnedAndGetsNoSettingsMenusBody);
+        }
+
+        private static void UserWithoutAdministratorRightsIsWarnedAndGetsNoSettingsMenusBody()
+        {
+            // The user nobody (uid 65534) is not in the administrators' (root's) group.
+            Ui.Start(new WindowsPrincipal(new WindowsIdentity((IntPtr)65534)));
+            Assert.Equal(ResourceUtil.GetResourceString("Message_1", false), Ui.Answer());
+            ToolMenuForm menu = Ui.WaitForm<ToolMenuForm>();
+            Assert.Equal(new[] { false, false, true }, Ui.Read(menu, () => new[] { Ui.Get<ToolStripMenuItem>(menu, "DefineChangeMenuItem").Enabled,
+                Ui.Get<ToolStripMenuItem>(menu, "OptionMenuItem").Enabled, Ui.Get<Button>(menu, "TotalButton").Enabled }));
         }
 
         [Fact]
