@@ -71,7 +71,8 @@ namespace VelleVik.Tests
                     domain.DoCallBack(new Body { Inner = body }.Run);
                 }
                 string failure = (string)domain.GetData("failure");
-                Assert.True(failure == null, failure);
+                string log = Path.Combine(folder, "VelleVik.log");
+                Assert.True(failure == null, failure + (File.Exists(log) ? "\nVelleVik.log:\n" + File.ReadAllText(log) : ""));
             }
             finally
             {
