@@ -55,29 +55,13 @@ namespace VelleVik.Tests
                 ApplicationBase = folder,
                 ConfigurationFile = Path.Combine(folder, "VelleVik.exe.config")
             };
+            // The domain is left loaded: after AppDomain.Unload, Mono now and then fails to load
+            // the program's types in a later domain ("Recursive type definition detected").
             AppDomain domain = AppDomain.CreateDomain("VelleVik", null, setup);
-            try
-            {
-                // Mono now and then fails to load the body's type in a new domain ("Recursive type
-                // definition"), before the body runs; a second domain then loads it.
-                try
-                {
-                    domain.DoCallBack(new Body { Inner = body }.Run);
-                }
-                catch (TypeLoadException)
-                {
-                    AppDomain.Unload(domain);
-                    domain = AppDomain.CreateDomain("VelleVik", null, setup);
-                    domain.DoCallBack(new Body { Inner = body }.Run);
-                }
-                string failure = (string)domain.GetData("failure");
-                string log = Path.Combine(folder, "VelleVik.log");
-                Assert.True(failure == null, failure + (File.Exists(log) ? "\nVelleVik.log:\n" + File.ReadAllText(log) : ""));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            domain.DoCallBack(new Body { Inner = body }.Run);
+            string failure = (string)domain.GetData("failure");
+            string log = Path.Combine(folder, "VelleVik.log");
+            Assert.True(failure == null, failure + (File.Exists(log) ? "\nVelleVik.log:\n" + File.ReadAllText(log) : ""));
         }
 
         [Serializable]
