@@ -550,8 +550,6 @@ namespace MidaRex {
 			// 
 			// BaseTotalSetForm
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(794, 568);
 			this.Controls.Add(this.tabControl1);
 			this.Controls.Add(this.TotalSetGroupBox);

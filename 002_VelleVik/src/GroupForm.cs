@@ -562,7 +562,7 @@ namespace VelleVik
                             // Appends each following piece, with its comma restored, until the
                             // next piece is fully quoted. For "A,B","C" the pieces "A and B" are
                             // merged into "A,B"; then "C" stops the loop.
-                            while (i < parseSeries.Length)
+                            while (i + 1 < parseSeries.Length)
                             {
                                 if ((parseSeries[i + 1].StartsWith("\"")) && (parseSeries[i + 1].EndsWith("\"")))
                                 {

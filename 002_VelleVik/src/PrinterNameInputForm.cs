@@ -344,13 +344,13 @@ namespace VelleVik
                {
                   // Values that fail either check, such as "COM1" or an IPv6 form, are treated as
                   // port names. The outer else does the same for values TryParse rejects.
-                  Port.Select();
+                  Port.Checked = true;
                   PortTextBox.Text = ipAddress;
                }
             }
             else
             {
-               Port.Select();
+               Port.Checked = true;
                PortTextBox.Text = ipAddress;
             }
             // The printer name is filled on every path, whichever input set received the value.

@@ -4766,6 +4766,7 @@ namespace VelleVik
             // 
             this.AcceptButton = this.OKButton;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.CancelButtonOriginal;
             this.ClientSize = new System.Drawing.Size(794, 568);
             this.Name = "TotalSetForm";

@@ -1,12 +1,12 @@
 /*
  * Printer and user groups: GroupForm from the main menu, edited through its menu items, input
- * dialogs, the Delete key and real mouse drags (XTEST), saved through the KERNEL32 stand-in.
+ * dialogs, the Delete key and real mouse drags (XTEST), saved through the KERNEL32 stand-in;
+ * group names with commas and a renamed printer on a port are read and written back.
  */
 using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -60,8 +60,8 @@ namespace VelleVik.Tests
             Drag(g, $"Floor1/{P1}", "Floor2", false, $"Printers[Floor1[{P2}],NoGroup,Floor2[{P1}]]");
             Drag(g, $"Floor1/{P2}", "Floor2", true, $"Printers[Floor1[{P2}],NoGroup,Floor2[{P1},{P2}]]");
             Act(g, null, $"Floor2/{P1}");
-            Key(0xffff, true);
-            Key(0xffff, false);
+            Ui.Key(0xffff, true);
+            Ui.Key(0xffff, false);
             Assert.Equal("Do you want to delete the selected printer?", Ui.Answer(DialogResult.No));
             Act(g, "DeleteMenu", "Floor1");
             Assert.Equal("Do you want to delete the selected printer group and everything in it?", Ui.Answer(DialogResult.Yes));
@@ -174,6 +174,57 @@ namespace VelleVik.Tests
             Assert.Equal("All Printers" + tree, Ui.Read(tally, () => Text(Ui.Get<TreeView>(tally, "PrinterTree").Nodes[0])));
         }
 
+        [Fact]
+        public void GroupNamesWithCommasAreSavedAndReadBack()
+        {
+            ProgramRun.Run(GroupNamesWithCommasAreSavedAndReadBackBody, folder =>
+            {
+                File.WriteAllText(Path.Combine(folder, "PrnGrp.ini"), Commas);
+                File.WriteAllText(Path.Combine(folder, "UserGrp.ini"), CommaUsers);
+            });
+        }
+
+        private static void GroupNamesWithCommasAreSavedAndReadBackBody()
+        {
+            string tree = "[West, 2F[W1(LPT1)],Bldg[A,B[A1(LPT2)]],NoGroup]";
+            GroupForm g = Open(Printers);
+            Expect(g, "Printers" + tree);
+            Close(g, "OKButton");
+            Assert.Equal(Commas, Ini("PrnGrp.ini"));
+            g = Open(Users);
+            Expect(g, "UserIDs[West, 2F[1000000001],A,B[1000000002],NoGroup[0,1879048192]]");
+            Close(g, "OKButton");
+            Assert.Equal(CommaUsers, Ini("UserGrp.ini"));
+            Ui.Click(Ui.WaitForm<ToolMenuForm>(), "TotalButton");
+            TotalSetForm tally = Ui.WaitForm<TotalSetForm>();
+            Assert.Equal("All Printers" + tree, Ui.Read(tally, () => Text(Ui.Get<TreeView>(tally, "PrinterTree").Nodes[0])));
+        }
+
+        // Names with a comma, the last in its path: West, 2F alone, and A,B in Bldg.
+        private static readonly string Commas = Plain + "[PrinterSeries_1]\nSeries=\"West, 2F\"\nPrinterNum=1\nPrinter_1=\"W1\",\"LPT1\"\n"
+            + "[PrinterSeries_2]\nSeries=\"Bldg\",\"A,B\"\nPrinterNum=1\nPrinter_1=\"A1\",\"LPT2\"\n[PrinterSeries_3]\nSeries=\"NoGroup\"\nPrinterNum=0\n",
+            CommaUsers = Plain + "[UserIDSeries_1]\nSeries=\"West, 2F\"\nUserIDNum=1\nUserID_1=\"1000000001\"\n"
+            + "[UserIDSeries_2]\nSeries=\"A,B\"\nUserIDNum=1\nUserID_1=\"1000000002\"\n[UserIDSeries_3]\nSeries=\"NoGroup\"\nUserIDNum=2\nUserID_1=\"0\"\nUserID_2=\"1879048192\"\n";
+
+        [Fact]
+        public void RenameKeepsThePortOfAPrinter()
+        {
+            ProgramRun.Run(RenameKeepsThePortOfAPrinterBody, folder => File.WriteAllText(Path.Combine(folder, "PrnGrp.ini"), OnPort));
+        }
+
+        private static void RenameKeepsThePortOfAPrinterBody()
+        {
+            GroupForm g = Open(Printers);
+            Act(g, "RenameMenu", "Floor1/P2(LPT2)");
+            NameInputForm d = Ui.WaitForm<NameInputForm>();
+            Assert.Equal("True LPT2 True", Ui.Read(d, () => Ui.Get<RadioButton>(d, "Port").Checked + " " + Ui.Get<TextBox>(d, "PortTextBox").Text + " " + Ui.Get<TextBox>(d, "PortTextBox").Enabled));
+            Enter("P5");
+            Close(g, "OKButton");
+            Assert.Equal(OnPort.Replace("\"P2\"", "\"P5\""), Ini("PrnGrp.ini"));
+        }
+
+        private const string OnPort = Plain + "[PrinterSeries_1]\nSeries=\"Floor1\"\nPrinterNum=1\nPrinter_1=\"P2\",\"LPT2\"\n[PrinterSeries_2]\nSeries=\"NoGroup\"\nPrinterNum=0\n";
+
         // PrnGrp.ini as GroupForm writes it: G1 with 11 printers, G2..G10 empty, NoGroup in the 11th section.
         private static readonly string Eleven = Plain
             + "[PrinterSeries_1]\nSeries=\"G1\"\nPrinterNum=11\n" + string.Concat(Enumerable.Range(1, 11).Select(i => $"Printer_{i}=\"Q{i}\",\"LPT{i}\"\n"))
@@ -265,44 +316,23 @@ namespace VelleVik.Tests
             Ui.WaitClosed(form);
         }
 
-        private const string X11 = "libX11.so.6", Xtst = "libXtst.so.6";
-        [DllImport(X11)] private static extern IntPtr XOpenDisplay(string name);
-        [DllImport(X11)] private static extern int XCloseDisplay(IntPtr d);
-        [DllImport(X11)] private static extern byte XKeysymToKeycode(IntPtr d, IntPtr keysym);
-        [DllImport(Xtst)] private static extern int XTestFakeMotionEvent(IntPtr d, int screen, int x, int y, UIntPtr delay);
-        [DllImport(Xtst)] private static extern int XTestFakeButtonEvent(IntPtr d, uint button, bool press, UIntPtr delay);
-        [DllImport(Xtst)] private static extern int XTestFakeKeyEvent(IntPtr d, uint keycode, bool press, UIntPtr delay);
-
-        /// <summary>Sends one real input event through the X server (XTEST), then pauses.</summary>
-        private static void X(Action<IntPtr> send)
-        {
-            IntPtr x = XOpenDisplay(null);
-            send(x);
-            XCloseDisplay(x);
-            Thread.Sleep(150);
-        }
-
-        private static void Key(int keysym, bool press) => X(x => XTestFakeKeyEvent(x, XKeysymToKeycode(x, (IntPtr)keysym), press, UIntPtr.Zero));
-
-        private static void Move(int px, int py) => X(x => XTestFakeMotionEvent(x, -1, px, py, UIntPtr.Zero));
-
         /// <summary>Drags one node onto another with the mouse, holding Ctrl to copy; waits for the expected tree.</summary>
         private static void Drag(GroupForm g, string from, string to, bool copy, string expected = null)
         {
             Func<string, Point> at = path => Ui.Read(g, () => TreeOf(g).PointToScreen(Node(g, path).Bounds.Location + new Size(8, 8)));
             Point a = at(from), b = at(to);
             Thread.Sleep(300);
-            Move(a.X, a.Y);
-            Action<bool> ctrl = press => { if (copy) Key(0xffe3, press); };
+            Ui.Move(a.X, a.Y);
+            Action<bool> ctrl = press => { if (copy) Ui.Key(0xffe3, press); };
             ctrl(true);
-            X(x => XTestFakeButtonEvent(x, 1, true, UIntPtr.Zero));
+            Ui.Button(true);
             // The drag takes the node under the mouse once it has moved a few pixels: first along the
             // row. It ends resting on the target, as a hand does, so the drop reads the target there.
             for (int i = 0; i <= 6; i++)
             {
-                Move(i == 0 ? a.X + 12 : a.X + (b.X - a.X) * Math.Min(i, 4) / 4 + i / 5, a.Y + (b.Y - a.Y) * Math.Min(i, 4) / 4);
+                Ui.Move(i == 0 ? a.X + 12 : a.X + (b.X - a.X) * Math.Min(i, 4) / 4 + i / 5, a.Y + (b.Y - a.Y) * Math.Min(i, 4) / 4);
             }
-            X(x => XTestFakeButtonEvent(x, 1, false, UIntPtr.Zero));
+            Ui.Button(false);
             ctrl(false);
             if (expected != null)
             {

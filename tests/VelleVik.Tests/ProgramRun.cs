@@ -4,9 +4,11 @@
  * test body runs in the same domain on the test thread and drives the forms on the UI thread.
  */
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
@@ -254,6 +256,44 @@ namespace VelleVik.Tests
                 Get<Button>(dialog, "openSaveButton").PerformClick();
             });
             WaitClosed(form);
+        }
+
+        private const string X11 = "libX11.so.6", Xtst = "libXtst.so.6";
+        [DllImport(X11)] private static extern IntPtr XOpenDisplay(string name);
+        [DllImport(X11)] private static extern int XCloseDisplay(IntPtr d);
+        [DllImport(X11)] private static extern byte XKeysymToKeycode(IntPtr d, IntPtr keysym);
+        [DllImport(Xtst)] private static extern int XTestFakeMotionEvent(IntPtr d, int screen, int x, int y, UIntPtr delay);
+        [DllImport(Xtst)] private static extern int XTestFakeButtonEvent(IntPtr d, uint button, bool press, UIntPtr delay);
+        [DllImport(Xtst)] private static extern int XTestFakeKeyEvent(IntPtr d, uint keycode, bool press, UIntPtr delay);
+
+        /// <summary>Sends one real input event through the X server (XTEST), then pauses.</summary>
+        private static void X(Action<IntPtr> send)
+        {
+            IntPtr x = XOpenDisplay(null);
+            send(x);
+            XCloseDisplay(x);
+            Thread.Sleep(150);
+        }
+
+        public static void Key(int keysym, bool press) => X(x => XTestFakeKeyEvent(x, XKeysymToKeycode(x, (IntPtr)keysym), press, UIntPtr.Zero));
+
+        public static void Move(int px, int py) => X(x => XTestFakeMotionEvent(x, -1, px, py, UIntPtr.Zero));
+
+        /// <summary>Presses or releases the left mouse button.</summary>
+        public static void Button(bool press) => X(x => XTestFakeButtonEvent(x, 1, press, UIntPtr.Zero));
+
+        /// <summary>
+        /// Clicks the middle of control with the real mouse, as a user does, without waiting; that
+        /// point must lie in the client area of control's window.
+        /// </summary>
+        public static void MouseClick(Control control)
+        {
+            Form form = Read(control, control.FindForm);
+            Point middle = Read(control, () => control.PointToScreen(new Point(control.Width / 2, control.Height / 2)));
+            Assert.True(Read(form, () => form.RectangleToScreen(form.ClientRectangle)).Contains(middle), control.Name + " lies outside its window");
+            Move(middle.X, middle.Y);
+            Button(true);
+            Button(false);
         }
 
         /// <summary>Ends the program if it still runs.</summary>

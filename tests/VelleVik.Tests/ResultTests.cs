@@ -3,6 +3,7 @@
  * settings: printer and month tables, five items, all five graphed, list and graph) opens
  * ResultForm with both tables, a total row and the graph tables for the A4 or Letter layout;
  * header clicks sort it with the total row kept last; ItemSettingForm removes items and graphs;
+ * the OK buttons of the tally dialog and of ItemSettingForm lie in their windows and take a mouse click;
  * Letter, chosen while a result window is open, gives the notice, the next window and the next start;
  * ToolMenuForm.ResultFormCount follows the open windows; a list-only view has no graphs, and a
  * period without jobs says No data.
@@ -28,7 +29,7 @@ namespace VelleVik.Tests
         }
 
         /// <summary>Runs a tally from the main window and returns the result window it opens.</summary>
-        internal static ResultForm Tally(ToolMenuForm menu, string view = "GraphListRadioButton", int from = 10, int to = 11)
+        internal static ResultForm Tally(ToolMenuForm menu, string view = "GraphListRadioButton", int from = 10, int to = 11, bool mouse = false)
         {
             Form[] before = Ui.OpenForms();
             Ui.Click(menu, "TotalButton");
@@ -39,7 +40,14 @@ namespace VelleVik.Tests
                 Ui.Get<DateTimePicker>(dlg, "EndDateTime").Value = new DateTime(2026, to, 30);
                 Ui.Get<RadioButton>(dlg, view).PerformClick();
             });
-            Ui.Click(dlg, "OKButton");
+            if (mouse)
+            {
+                Ui.MouseClick(Ui.Get<Button>(dlg, "OKButton"));
+            }
+            else
+            {
+                Ui.Click(dlg, "OKButton");
+            }
             ResultForm result = (ResultForm)Ui.WaitForm(form => form is ResultForm && !before.Contains(form));
             // The dialog closes after the result opens; under Mono its modal loop ends at the next
             // message, which each check sends.
@@ -135,6 +143,23 @@ namespace VelleVik.Tests
             Assert.Equal("Month|Job Count|Printed Sheets|Color Pages|Monochrome Pages", List(result, 1)[0]);
             Assert.Equal(new[] { "VelleVik.VELROTROReport_A4Bar1List.rdlc", "Sheet Totals:GraphPrinter,GraphPrinted Sheets", "Fee Totals:GraphPrinter,GraphCost",
                 "Page Totals:GraphPrinter,GraphMonochrome Pages" }, Report(result, 0));
+        }
+
+        [Fact]
+        public void DialogButtonsLieInsideTheirWindowsAndTakeMouseClicks()
+        {
+            ProgramRun.Run(DialogButtonsLieInsideTheirWindowsAndTakeMouseClicksBody, Prepare);
+        }
+
+        private static void DialogButtonsLieInsideTheirWindowsAndTakeMouseClicksBody()
+        {
+            Ui.Start();
+            ResultForm result = Tally(Ui.WaitForm<ToolMenuForm>(), mouse: true);
+            Ui.Click(result, "ItemSettingButton");
+            ItemSettingForm settings = Ui.WaitForm<ItemSettingForm>();
+            Ui.Do(settings, () => Ui.Get<CheckedListBox>(settings, "ListViewListBox").SetItemChecked(1, false));
+            Ui.MouseClick(Ui.Get<Button>(settings, "ItemSetOKButton"));
+            Assert.True(Ui.Until(() => List(result, 0)[0] == Head.Replace("|Job Count", "")), "the item settings were not applied");
         }
 
         [Fact]

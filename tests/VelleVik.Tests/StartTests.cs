@@ -1,10 +1,11 @@
 /*
  * The start: the main window opens as Program starts it and reads its settings, a user without
- * the administrator role is warned and gets no settings menus, and a missing config file stops
- * the start with its error.
+ * the administrator role is warned and gets no settings menus, the log moves to numbered copies
+ * at its size limit, and a missing config file stops the start with its error.
  */
 using System;
 using System.IO;
+using System.Linq;
 using System.Security.Principal;
 using System.Windows.Forms;
 using VelleVik.Util;
@@ -31,6 +32,37 @@ namespace VelleVik.Tests
             Ui.Click(menu, "ExitMenuItem");
             Assert.True(Ui.Ended(), "still running");
             Assert.True(File.Exists(Path.Combine(Ui.Folder, "VelleVik.log")));
+        }
+
+        [Fact]
+        public void LogMovesToNumberedCopiesAndGoesOnInANewFile()
+        {
+            ProgramRun.Run(LogMovesToNumberedCopiesAndGoesOnInANewFileBody, folder =>
+            {
+                Config.Set(folder, "Location", folder);
+                Config.Set(folder, "SwitchLevel", "4");
+                Config.Set(folder, "MaxFileSize", "6000");
+            });
+        }
+
+        private static void LogMovesToNumberedCopiesAndGoesOnInANewFileBody()
+        {
+            string log = Path.Combine(Ui.Folder, "VelleVik.log");
+            Ui.Start();
+            ToolMenuForm menu = Ui.WaitForm<ToolMenuForm>();
+            // Each opening of the group dialog logs about 3 KB at level 4.
+            for (int i = 0; i < 12 && !File.Exists(log + ".5"); i++)
+            {
+                Ui.Click(menu, "PrinterGroupMenuItem");
+                GroupForm groups = Ui.WaitForm<GroupForm>();
+                Ui.Click(groups, "CancelButtonOriginal");
+                Ui.WaitClosed(groups);
+            }
+            Ui.Click(menu, "ExitMenuItem");
+            Assert.True(Ui.Ended(), "still running");
+            string[] files = new[] { "", ".1", ".2", ".3", ".4", ".5" }.Select(suffix => log + suffix).ToArray();
+            Assert.All(files, file => Assert.InRange(new FileInfo(file).Length, 1, 6000));
+            Assert.Contains("ToolMenuForm.Exit", File.ReadAllLines(log).Last());
         }
 
         [Fact]

@@ -397,14 +397,16 @@ namespace VelleVik.Util
         }
 
         /// <summary>
-        /// Moves one file only when it exists, so missing copies are skipped. During the move the
-        /// writer's base name points at "dammy" rather than the file being moved, and it is
+        /// Moves one file only when it exists, so missing copies are skipped. The writer is closed
+        /// before the move, so the next entry opens a new file under the base name. During the move
+        /// the writer's base name points at "dammy" rather than the file being moved, and it is
         /// restored afterwards so later entries go to the usual name.
         /// </summary>
         private static void RenameFiles(string beforeFile, string afterFile)
         {
             String baseFileName = logObj.DefaultFileLogWriter.BaseFileName;
             logObj.DefaultFileLogWriter.BaseFileName = "dammy";
+            logObj.DefaultFileLogWriter.Close();
             if (File.Exists(beforeFile))
             {
                 File.Move(beforeFile, afterFile);
