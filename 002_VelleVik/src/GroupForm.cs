@@ -641,10 +641,10 @@ namespace VelleVik
                 {
                     validSeries.Append(groupAndEntity[i]);
 
-                    // Find searches every level below the root by key, so a group with this
-                    // concatenated key anywhere in the tree is reused instead of being added
-                    // twice.
-                    findLastGroupNode = groupTree.Nodes[0].Nodes.Find(validSeries.ToString(), true);
+                    // Find searches the children of the root, or of the group found or created
+                    // for the previous level, by key, so a group already on this path is reused
+                    // instead of being added twice.
+                    findLastGroupNode = ((i == 0) ? groupTree.Nodes[0] : lastGroupNode).Nodes.Find(validSeries.ToString(), false);
                     if (findLastGroupNode.Length == 0)
                     {
                         // The first name of a path always becomes a direct child of the root.
@@ -756,8 +756,7 @@ namespace VelleVik
                 }
 
                 //リストBOXにノードを追加
-                lastGroupNode.Nodes.Add(last.Text, last.Text);
-                lastGroupNode.Nodes[last.Text].Tag = last.Text;
+                lastGroupNode.Nodes.Add(last.Text, last.Text).Tag = last.Text;
 
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodEnd);
             }

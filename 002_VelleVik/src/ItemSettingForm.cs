@@ -121,14 +121,6 @@ namespace VelleVik
             this.AllNonCheckedButton2.Text = this.AllNonCheckedButton.Text;
             #endregion
 
-            // Sends each graph check box to CheckCheckBox together with its paired list box. This
-            // must be wired before the restore step below, which relies on CheckedChanged firing.
-            this.SheetsCheckBoxSet.CheckedChanged += new System.EventHandler(this.SheetsCheckBoxSet_CheckedChanged);
-            this.FeesCheckBoxSet.CheckedChanged += new System.EventHandler(this.FeesCheckBoxSet_CheckedChanged);
-            this.TimeCheckBoxSet.CheckedChanged += new System.EventHandler(this.TimeCheckBoxSet_CheckedChanged);
-            this.PagesCheckBoxSet.CheckedChanged += new System.EventHandler(this.PagesCheckBoxSet_CheckedChanged);
-            this.JobsCheckBoxSet.CheckedChanged += new System.EventHandler(this.JobsCheckBoxSet_CheckedChanged);
-
             // The base-class fill calls run before the loop, which tests every item against
             // GraphListSheets, GraphListFees, GraphListTime, GraphListPages and GraphListJobs.
             SetSheetsListBoxItems();

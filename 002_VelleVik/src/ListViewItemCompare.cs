@@ -99,9 +99,9 @@ namespace VelleVik
                         case CompareMode.Interger:
                             try
                             {
-                                // Only the sign matters: "12" against "5" gives 7, so 12 sorts
+                                // Only the sign matters: "12" against "5" gives 1, so 12 sorts
                                 // after 5.
-                                result = int.Parse(x) - int.Parse(y);
+                                result = int.Parse(x).CompareTo(int.Parse(y));
                             }
                             catch (FormatException)
                             {

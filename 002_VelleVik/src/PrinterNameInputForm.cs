@@ -377,7 +377,9 @@ namespace VelleVik
       /// <returns>入力されたIPアドレス</returns>
       public String GetIPAddress()
       {
-         return IPMaskedTextBox.Text;
+         // After OK with IP Address chosen, the dotted address that OKButton_Click built from the
+         // four octet boxes.
+         return SearchIPAddress;
       }
 
       /// <summary>

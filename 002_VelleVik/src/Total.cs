@@ -351,20 +351,21 @@ namespace VelleVik
                         }
 
                         //階層の分割
-                        string[] group = groupString.Split(',');
+                        string[] group = GroupForm.SplitCustom(groupString).ToArray();
 
-                        // The Series value is comma-separated from the top level downward. For
-                        // example, A,"B",C yields "A", "A - B" and "A - B - C", each path ending
-                        // one level deeper. An empty element, as in "A,,B", indexes past the end
-                        // of the string and fails with the wrapped exception.
+                        // The Series value holds quoted names from the top level downward, split
+                        // as the group editor splits them, so a name may contain a comma. For
+                        // example, "A","B,C" yields "A" and "A - B,C", each path ending one level
+                        // deeper.
                         StringBuilder groupBuilder = new StringBuilder();
 
                         //集計時にGroup名を表示する際に、前後に「"」を含んで表示しないように調整
                         for (int j = 0; j < group.Length; j++)
                         {
-                            // One surrounding double quote is removed from each end. Because
-                            // earlier elements were already cleaned, the prefix loop below reuses
-                            // the cleaned names.
+                            // SplitCustom has already removed the quotes around each name; a
+                            // name that itself starts or ends with a quote loses that one too.
+                            // Earlier elements were already cleaned, so the prefix loop below
+                            // reuses the cleaned names.
                             if (group[j][0].Equals('\"')) group[j] = group[j].Remove(0, 1);
                             if (group[j][group[j].Length - 1].Equals('\"')) group[j] = group[j].Remove(group[j].Length - 1, 1);
 
@@ -1299,11 +1300,10 @@ namespace VelleVik
 			// Walks the current log one job at a time for the classification column headerName.
 			// With a log number column, a job is every row with LogNo equal to a counter that
 			// starts at the first row's number and goes up by one. A job whose first row is timed
-			// before the range is skipped; the walk stops at the first number that has no rows, or
-			// whose first row has no time or a time at or after the end of the range. Without a
-			// log number column, each row is its own job. For example, numbers 7, 7, 8 in range
-			// with no 9: job 7 (two rows) and job 8 are totalled, then the lookup for 9 is empty
-			// and the walk ends.
+			// outside the range is skipped; the walk stops at the first number that has no rows, or
+			// whose first row has no time. Without a log number column, each row is its own job.
+			// For example, numbers 7, 7, 8 in range with no 9: job 7 (two rows) and job 8 are
+			// totalled, then the lookup for 9 is empty and the walk ends.
 			try
 			{
 			// The inner try wraps errors, and the outer finally writes the end trace on every
@@ -1434,17 +1434,13 @@ namespace VelleVik
 
 						if (flag == true)
 						{
-							// A job before the start is skipped and the walk goes on with the next
-							// number. A job at or after the end, or an undated job, clears
-							// dataRow, which reaches the break below and ends the walk.
-							if (date < startDate)
+							// A job before the start or at or after the end is skipped and the walk
+							// goes on with the next number. An undated job clears dataRow, which
+							// reaches the break below and ends the walk.
+							if (!(date >= startDate && date < endDate))
 							{
 								logNo++;
 								continue;
-							}
-							if (!(date < endDate))
-							{
-								dataRow = null;
 							}
 						}
 						else

@@ -715,10 +715,10 @@ namespace VelleVik
                             name = ResourceUtil.GetResourceString("NoGroup", true);
                         }
                         // ","区切りで分割する。
-                        string[] seriesName = name.Split(',');
+                        string[] seriesName = GroupForm.SplitCustom(name).ToArray();
                         StringBuilder nameBuilder = new StringBuilder();
-                        // The Series value is a comma-separated path of names. Each part loses one
-                        // leading and one trailing double quote, and for each depth the prefix up
+                        // The Series value is a path of quoted names, split as the group editor
+                        // splits it, so a name may contain a comma. For each depth the prefix up
                         // to that part is joined with " - ". Example: "Sales","East" adds Sales
                         // and then Sales - East to the result.
                         for (int i = 0; i < seriesName.Length; i++)

@@ -2160,8 +2160,8 @@ namespace VelleVik
             // Loads CSV files into the tree with ArrayList Tags. GetPrinterNameIPList2 splits each
             // file into one DataTable per printer segment, and each segment is attached to the
             // node whose Name is printer(ip), or to a new NoGroup node. Tables reach treeFileList2
-            // through the check logic. If a file throws while being read, the loop ends and later
-            // files are not loaded; the reader's flags report the error.
+            // through the check logic. A file that throws while being read is skipped and the
+            // later files are still loaded; the reader's flags report the error.
             try
             {
                 //ログの記録開始
@@ -2184,8 +2184,18 @@ namespace VelleVik
 
                     checkFlag = true;
                     // A file lacking the required columns returns false and adds nothing; its
-                    // missing-column flags stay set for the warning box.
-                    if (GetPrinterNameIPList2(files[i], ref printerList, ref ipList, ref dataList))  //csv読込み
+                    // missing-column flags stay set for the warning box. A file with a format
+                    // error sets csvFormatErr for that box and the next file is read.
+                    bool readable;
+                    try
+                    {
+                        readable = GetPrinterNameIPList2(files[i], ref printerList, ref ipList, ref dataList);  //csv読込み
+                    }
+                    catch (MyApplicationException)
+                    {
+                        continue;
+                    }
+                    if (readable)
                     {
                         for (int j = 0; j < printerList.Count; j++)
                         {
@@ -2990,7 +3000,7 @@ namespace VelleVik
                 for (int i = 0; i < dataTable.Rows.Count; i++)                    //ログの行数だけ操作
                 {
                     dateTemp = dataTable.Rows[i][columnName1].ToString();
-                    if (String.IsNullOrEmpty(dateTemp))
+                    if (String.IsNullOrEmpty(dateTemp) && dataTable.Columns.Contains(columnName2))
                     {
                         dateTemp = dataTable.Rows[i][columnName2].ToString();
                     }

@@ -1,7 +1,8 @@
 /*
  * Printer and user groups: GroupForm from the main menu, edited through its menu items, input
  * dialogs, the Delete key and real mouse drags (XTEST), saved through the KERNEL32 stand-in;
- * group names with commas and a renamed printer on a port are read and written back.
+ * group names with commas, groups whose names joined read the same and a renamed printer on a
+ * port are read and written back.
  */
 using System;
 using System.Drawing;
@@ -186,7 +187,7 @@ namespace VelleVik.Tests
 
         private static void GroupNamesWithCommasAreSavedAndReadBackBody()
         {
-            string tree = "[West, 2F[W1(LPT1)],Bldg[A,B[A1(LPT2)]],NoGroup]";
+            string tree = "[West, 2F[W1(LPT1)],Bldg[A,B[A1(LPT2)],2[B2(LPT3)]],Bldg2[C1(LPT4)],NoGroup]";
             GroupForm g = Open(Printers);
             Expect(g, "Printers" + tree);
             Close(g, "OKButton");
@@ -200,9 +201,11 @@ namespace VelleVik.Tests
             Assert.Equal("All Printers" + tree, Ui.Read(tally, () => Text(Ui.Get<TreeView>(tally, "PrinterTree").Nodes[0])));
         }
 
-        // Names with a comma, the last in its path: West, 2F alone, and A,B in Bldg.
+        // Names with a comma, the last in its path: West, 2F alone, and A,B in Bldg; Bldg2 beside
+        // Bldg's 2, whose names joined read the same.
         private static readonly string Commas = Plain + "[PrinterSeries_1]\nSeries=\"West, 2F\"\nPrinterNum=1\nPrinter_1=\"W1\",\"LPT1\"\n"
-            + "[PrinterSeries_2]\nSeries=\"Bldg\",\"A,B\"\nPrinterNum=1\nPrinter_1=\"A1\",\"LPT2\"\n[PrinterSeries_3]\nSeries=\"NoGroup\"\nPrinterNum=0\n",
+            + "[PrinterSeries_2]\nSeries=\"Bldg\",\"A,B\"\nPrinterNum=1\nPrinter_1=\"A1\",\"LPT2\"\n[PrinterSeries_3]\nSeries=\"Bldg\",\"2\"\nPrinterNum=1\nPrinter_1=\"B2\",\"LPT3\"\n"
+            + "[PrinterSeries_4]\nSeries=\"Bldg2\"\nPrinterNum=1\nPrinter_1=\"C1\",\"LPT4\"\n[PrinterSeries_5]\nSeries=\"NoGroup\"\nPrinterNum=0\n",
             CommaUsers = Plain + "[UserIDSeries_1]\nSeries=\"West, 2F\"\nUserIDNum=1\nUserID_1=\"1000000001\"\n"
             + "[UserIDSeries_2]\nSeries=\"A,B\"\nUserIDNum=1\nUserID_1=\"1000000002\"\n[UserIDSeries_3]\nSeries=\"NoGroup\"\nUserIDNum=2\nUserID_1=\"0\"\nUserID_2=\"1879048192\"\n";
 

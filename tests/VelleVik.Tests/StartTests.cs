@@ -1,7 +1,8 @@
 /*
  * The start: the main window opens as Program starts it and reads its settings, a user without
  * the administrator role is warned and gets no settings menus, the log moves to numbered copies
- * at its size limit, and a missing config file stops the start with its error.
+ * at its size limit, a missing log level logs warnings and is saved as Warning, and a missing
+ * config file stops the start with its error.
  */
 using System;
 using System.IO;
@@ -63,6 +64,27 @@ namespace VelleVik.Tests
             string[] files = new[] { "", ".1", ".2", ".3", ".4", ".5" }.Select(suffix => log + suffix).ToArray();
             Assert.All(files, file => Assert.InRange(new FileInfo(file).Length, 1, 6000));
             Assert.Contains("ToolMenuForm.Exit", File.ReadAllLines(log).Last());
+        }
+
+        [Fact]
+        public void MissingLogLevelLogsWarningsAndIsSavedAsWarning()
+        {
+            ProgramRun.Run(MissingLogLevelLogsWarningsAndIsSavedAsWarningBody, folder =>
+            {
+                Config.Set(folder, "Location", folder);
+                Config.Set(folder, "SwitchLevel", "");
+                Config.Set(folder, "FolderBrowser", Path.Combine(folder, "gone"));
+            });
+        }
+
+        private static void MissingLogLevelLogsWarningsAndIsSavedAsWarningBody()
+        {
+            Ui.Start();
+            Ui.Click(Ui.WaitForm<ToolMenuForm>(), "TotalButton");
+            Ui.Answer();
+            Ui.WaitForm<TotalSetForm>();
+            Assert.Equal("2", Config.Get(Ui.Folder, "SwitchLevel"));
+            Assert.Contains("LogFileFolder not Exist", File.ReadAllText(Path.Combine(Ui.Folder, "VelleVik.log")));
         }
 
         [Fact]

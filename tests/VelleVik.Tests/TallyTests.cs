@@ -23,10 +23,11 @@ namespace VelleVik.Tests
 
         /// <summary>
         /// Clicks Tally on the main window (started unless menu is given) and answers the notice
-        /// that no settings file is named. Under Mono the dialog's Load (which reads the settings)
-        /// ends well after the form shows; until then Invoke on it does not reach the UI thread.
+        /// that no settings file is named, followed by warning when one is given. Under Mono the
+        /// dialog's Load (which reads the settings) ends well after the form shows; until then
+        /// Invoke on it does not reach the UI thread.
         /// </summary>
-        private static TotalSetForm Open(ToolMenuForm menu = null)
+        private static TotalSetForm Open(ToolMenuForm menu = null, string warning = "")
         {
             if (menu == null)
             {
@@ -34,7 +35,7 @@ namespace VelleVik.Tests
                 menu = Ui.WaitForm<ToolMenuForm>();
             }
             Ui.Click(menu, "TotalButton");
-            Assert.Equal(R("Message_30"), Ui.Answer().Trim());
+            Assert.Equal(R("Message_30") + warning, Ui.Answer().Trim());
             return Ui.WaitForm<TotalSetForm>();
         }
 
@@ -103,13 +104,17 @@ namespace VelleVik.Tests
                 Directory.CreateDirectory(Path.Combine(folder, "logs", "sub"));
                 File.Move(Path.Combine(folder, "logs", "counter.csv"), Path.Combine(folder, "logs", "sub", "counter.csv"));
                 Config.Set(folder, "SubFolder", "1");
+                // Read before the subfolder: a log with a job number that is not a number, and one
+                // without the log-acquire column whose second row has no start time.
+                File.WriteAllText(Path.Combine(folder, "logs", "bad.csv"), "LogNo,PrinterName,Address,StartTime\n1,P5,USB003,2026/11/01 08:00:00\nx,P5,USB003,2026/11/01 09:00:00\n");
+                File.WriteAllText(Path.Combine(folder, "logs", "p4.csv"), "LogNo,PrinterName,Address,UserName,StartTime,Sheets\n1,P4,USB002,dave,2026/11/05 10:00:00,1\n1,,,dave,,1\n");
             });
         }
 
         private static void DialogOpensWithPrinterTreeLogsAndDefaultSettingsBody()
         {
-            TotalSetForm dlg = Open();
-            Assert.Equal(new[] { "-All Printers", "-Floor1", "+P1(192.168.0.10):2026/10~2026/11", "+P2(192.168.0.11):2026/10~2026/11", "-NoGroup", "+P3(USB001):2026/10~2026/12" },
+            TotalSetForm dlg = Open(warning: "\n" + R("Message_40") + "\n(" + Path.Combine(Ui.Folder, "logs", "bad.csv") + ")");
+            Assert.Equal(new[] { "-All Printers", "-Floor1", "+P1(192.168.0.10):2026/10~2026/11", "+P2(192.168.0.11):2026/10~2026/11", "-NoGroup", "+P4(USB002):2026/11", "+P3(USB001):2026/10~2026/12" },
                 Ui.Read(dlg, () => Nodes(C<TreeView>(dlg, "PrinterTree").Nodes).Select(n => (n.Checked ? "+" : "-") + n.Text).ToArray()));
             Assert.Equal(new[] { "Printer,Month", "Cost,Job Count,Printed Sheets,Color Pages,Monochrome Pages", R("FileNameDefault") },
                 Ui.Read(dlg, () => new[] { Checked(C<CheckedListBox>(dlg, "ClassListBox")), Checked(C<CheckedListBox>(dlg, "TotalListBox")), C<Label>(dlg, "TotalSetFileLabel").Text }));
@@ -228,13 +233,13 @@ namespace VelleVik.Tests
             {
                 Prepare(folder);
                 // Eleven groups of eleven IDs: bob and alice are Sales' 10th and 11th, carol the
-                // 11th of Support, the 11th group.
+                // 11th of "Support, 2F", the 11th group, whose name holds a comma.
                 using (StreamWriter ini = new StreamWriter(Path.Combine(folder, "UserGrp.ini")))
                 {
                     ini.WriteLine("[Common]\nVersion=1.00");
                     for (int group = 1; group <= 11; group++)
                     {
-                        ini.WriteLine("[UserIDSeries_{0}]\nSeries=\"{1}\"\nUserIDNum=11", group, group == 1 ? "Sales" : group == 11 ? "Support" : "G" + group);
+                        ini.WriteLine("[UserIDSeries_{0}]\nSeries=\"{1}\"\nUserIDNum=11", group, group == 1 ? "Sales" : group == 11 ? "Support, 2F" : "G" + group);
                         for (int key = 1; key <= 11; key++)
                         {
                             string id = key < 10 ? "9" + group + key : group == 1 ? "100000000" + (12 - key) : group == 11 && key == 11 ? "1000000003" : "8" + group;
@@ -249,21 +254,27 @@ namespace VelleVik.Tests
         {
             TotalSetForm dlg = Open();
             Choose(dlg, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30), new[] { "User Group" }, "Job Count");
-            Assert.Equal("Sales 4 | Support 2", Rows(Tally(dlg).UserGroupData));
+            Assert.Equal("Sales 4 | Support, 2F 2", Rows(Tally(dlg).UserGroupData));
         }
 
         [Fact]
-        public void PeriodSkipsEarlierJobsStopsAtLaterOnesAndMayHoldNone()
+        public void PeriodSkipsJobsOutsideItAndMayHoldNone()
         {
-            ProgramRun.Run(PeriodSkipsEarlierJobsStopsAtLaterOnesAndMayHoldNoneBody, Prepare);
+            ProgramRun.Run(PeriodSkipsJobsOutsideItAndMayHoldNoneBody, folder =>
+            {
+                Prepare(folder);
+                // P4's first job started after the period, its second, a longer one, just before its end.
+                File.WriteAllText(Path.Combine(folder, "logs", "late.csv"), "LogNo,PrinterName,Address,StartTime\n"
+                    + "1,P4,USB002,2026/11/16 00:00:05\n2,P4,USB002,2026/11/15 23:59:50\n");
+            });
         }
 
-        private static void PeriodSkipsEarlierJobsStopsAtLaterOnesAndMayHoldNoneBody()
+        private static void PeriodSkipsJobsOutsideItAndMayHoldNoneBody()
         {
             // Each printer's log starts in October; P1's November 2 job is before the period too.
             TotalSetForm dlg = Open();
             Choose(dlg, new DateTime(2026, 11, 3), new DateTime(2026, 11, 15), new[] { "Day" }, "Job Count");
-            Assert.Equal("2026/11/03 1 | 2026/11/15 3", Rows(Tally(dlg).DateData));
+            Assert.Equal("2026/11/03 1 | 2026/11/15 4", Rows(Tally(dlg).DateData));
             Ui.Until(() => dlg.IsDisposed);
             // A month without jobs: a result without rows, and no message.
             dlg = Open(Ui.WaitForm<ToolMenuForm>());

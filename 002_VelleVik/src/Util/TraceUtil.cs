@@ -35,8 +35,7 @@ namespace VelleVik.Util
         private static string outparam = "Outparam(s) : ";
         private static string noExportColumn = "Column(s) necessary for the total are not output";
         /// <summary>
-        /// Level that WriteLog filters on. It is assigned only when the SwitchLevel setting parses
-        /// as an integer; the TraceSource switch itself is set separately.
+        /// Level that WriteLog filters on, copied from the TraceSource switch once SetLog has set it.
         /// </summary>
         private static SourceLevels switchLevel;
 
@@ -159,12 +158,12 @@ namespace VelleVik.Util
 
                     // Output level
                     strValue = FileUtil.GetAppConfig("SwitchLevel", false);
-                    // When the level is missing, this run uses Warning and "1" is stored in the
-                    // settings.
+                    // When the level is missing, this run uses Warning and "2", its number, is
+                    // stored in the settings.
                     if (String.IsNullOrEmpty(strValue))
                     {
                         logObj.TraceSource.Switch.Level = SourceLevels.Warning;
-                        FileUtil.WriteAppConfig("SwitchLevel", "1", false);
+                        FileUtil.WriteAppConfig("SwitchLevel", "2", false);
                     }
                     else
                     {
@@ -194,14 +193,10 @@ namespace VelleVik.Util
                                     logObj.TraceSource.Switch.Level = SourceLevels.Warning;
                                     break;
                             }
-                            // Copied so that WriteLog can filter on the static field without
-                            // reading the switch.
-                            switchLevel = logObj.TraceSource.Switch.Level;
                         }
                         catch (FormatException)
                         {
-                            // Non-numeric text such as "abc" sets Warning on the switch;
-                            // switchLevel is not assigned on this path.
+                            // Non-numeric text such as "abc" sets Warning on the switch.
                             logObj.TraceSource.Switch.Level = SourceLevels.Warning;
                         }
                         catch (Exception)
@@ -209,6 +204,9 @@ namespace VelleVik.Util
                             throw;
                         }
                     }
+                    // Copied on every path so that WriteLog can filter on the static field without
+                    // reading the switch.
+                    switchLevel = logObj.TraceSource.Switch.Level;
                     // Each entry is flushed as it is written, so the size WriteLog reads from disk
                     // includes entries already logged.
                     logObj.DefaultFileLogWriter.AutoFlush = true;
