@@ -33,6 +33,9 @@ namespace VelleVik.Tests
             {
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
             }
+            // The log goes into the copy: by default it would go beside the test host, one file
+            // that the domains left loaded keep open.
+            Config.Set(folder, "Location", folder);
             prepare?.Invoke(folder);
             // Mono's file dialog starts in the desktop folder when its last folder is gone, and
             // stops on a message box when that does not exist either.

@@ -19,11 +19,7 @@ namespace VelleVik.Tests
         [Fact]
         public void MainWindowOpensWithItsSettings()
         {
-            ProgramRun.Run(MainWindowOpensWithItsSettingsBody, folder =>
-            {
-                Config.Set(folder, "Location", folder);
-                Config.Set(folder, "SwitchLevel", "4");
-            });
+            ProgramRun.Run(MainWindowOpensWithItsSettingsBody, folder => Config.Set(folder, "SwitchLevel", "4"));
         }
 
         private static void MainWindowOpensWithItsSettingsBody()
@@ -40,7 +36,6 @@ namespace VelleVik.Tests
         {
             ProgramRun.Run(LogMovesToNumberedCopiesAndGoesOnInANewFileBody, folder =>
             {
-                Config.Set(folder, "Location", folder);
                 Config.Set(folder, "SwitchLevel", "4");
                 Config.Set(folder, "MaxFileSize", "6000");
             });
@@ -71,7 +66,6 @@ namespace VelleVik.Tests
         {
             ProgramRun.Run(MissingLogLevelLogsWarningsAndIsSavedAsWarningBody, folder =>
             {
-                Config.Set(folder, "Location", folder);
                 Config.Set(folder, "SwitchLevel", "");
                 Config.Set(folder, "FolderBrowser", Path.Combine(folder, "gone"));
             });
