@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows KERNEL32 private-profile (INI) functions that
- * 002_VelleVik/src/Util/FileUtil.cs calls through P/Invoke, so the program can
+ * VelleVik/src/Util/FileUtil.cs calls through P/Invoke, so the program can
  * run under Mono on Linux. A dllmap in VelleVik.exe.config maps KERNEL32.DLL
  * to libKERNEL32.so, built with:
  *
