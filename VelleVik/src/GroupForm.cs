@@ -234,8 +234,8 @@ namespace VelleVik
                 // one group path and, optionally, the entities in it.
                 string[] sec = FileUtil.WrapperGetPrivateProfileStringA(fileName);
                 TreeNode lastGroupNode = null;
-                string key;
-                int hierarchyNum;
+                string series;
+                int entityCount;
                 string numKey;
                 // stringBuf holds the entity key prefix (Printer_ or UserID_); the inner loop
                 // appends an index to it and strips that index again before the next key.
@@ -267,24 +267,24 @@ namespace VelleVik
                 {
                     // Series holds the group path as comma-separated quoted names, outermost group
                     // first.
-                    key = FileUtil.WrapperGetPrivateProfileString(sec[firstIndex], "Series", null, fileName);
+                    series = FileUtil.WrapperGetPrivateProfileString(sec[firstIndex], "Series", null, fileName);
 
-                    if (string.IsNullOrEmpty(key))
+                    if (string.IsNullOrEmpty(series))
                     {
                         // An empty or missing Series puts the section's entities into the no-group
                         // group.
-                        key = noGroup;
+                        series = noGroup;
                     }
 
                     // AddGroup creates any missing levels of the path, leaves lastGroupNode on the
                     // deepest one, and returns the concatenated key of that level.
-                    string series = AddGroup(key, GroupTree, ref lastGroupNode);
+                    string groupKey = AddGroup(series, GroupTree, ref lastGroupNode);
 
                     // The entity count comes from PrinterNum or UserIDNum; a missing value reads
                     // as 0, so the inner loop does not run and only the group is created.
-                    hierarchyNum = FileUtil.WrapperGetPrivateProfileInt(sec[firstIndex], numKey, 0, fileName);
+                    entityCount = FileUtil.WrapperGetPrivateProfileInt(sec[firstIndex], numKey, 0, fileName);
 
-                    for (int secondIndex = 0; secondIndex < hierarchyNum; secondIndex++)
+                    for (int secondIndex = 0; secondIndex < entityCount; secondIndex++)
                     {
                         // Keys are 1-based: index 0 turns the prefix into Printer_1 (or UserID_1),
                         // and the number is cut back to the prefix again after the read.
@@ -294,7 +294,7 @@ namespace VelleVik
                         string value = FileUtil.WrapperGetPrivateProfileString(sec[firstIndex], stringBuf.ToString(), null, fileName);
 
                         // The entity goes under the group AddGroup just left in lastGroupNode.
-                        AddChild(series, value, type, GroupTree, lastGroupNode);
+                        AddChild(groupKey, value, type, GroupTree, lastGroupNode);
 
                         //次の値をセットするために付けた番号を削除
                         stringBuf.Length = stringBuf.ToString().LastIndexOf('_') + 1;
@@ -716,12 +716,12 @@ namespace VelleVik
             {
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
 
-                TreeNode last;
+                TreeNode entityNode;
 
                 // The entity value uses the same quoted, comma-separated form as Series.
                 List<string> tempList = SplitCustom(value);
                 // The first element is the printer name or the user ID.
-                last = new TreeNode(tempList[0]);
+                entityNode = new TreeNode(tempList[0]);
 
                 // Two elements mean a printer: the display text becomes Name(Port), e.g. P1 and
                 // LPT1 give P1(LPT1). ExistNode, DragDrop and GetNodeText later cut at the last
@@ -729,22 +729,22 @@ namespace VelleVik
                 if (tempList.Count == 2)
                 {
                     //プリンタ
-                    last.Tag = tempList[1];
+                    entityNode.Tag = tempList[1];
 
                     StringBuilder temp = new StringBuilder();
-                    temp.Append(last.Text);
+                    temp.Append(entityNode.Text);
                     temp.Append('(');
                     temp.Append(tempList[1]);
                     temp.Append(')');
 
                     //表示Textに付加
-                    last.Text = temp.ToString();
+                    entityNode.Text = temp.ToString();
                 }
                 else if ((tempList.Count == 1)
                     && (type == 1))
                 {
                     //ユーザID
-                    last.Tag = tempList[0];
+                    entityNode.Tag = tempList[0];
                 }
                 else
                 {
@@ -756,7 +756,7 @@ namespace VelleVik
                 }
 
                 //リストBOXにノードを追加
-                lastGroupNode.Nodes.Add(last.Text, last.Text).Tag = last.Text;
+                lastGroupNode.Nodes.Add(entityNode.Text, entityNode.Text).Tag = entityNode.Text;
 
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodEnd);
             }
@@ -849,7 +849,7 @@ namespace VelleVik
                 // kind codes used in this form are 0 add group, 1 rename group, 2 add printer, 3
                 // rename printer, 4 add user ID, 5 rename user ID.
                 SelectedNode = GroupTree.SelectedNode;
-                NameInputType = 0;
+                NameInputType = Common.NameInputType.AddGroupName;
                 groupInputForm = new NameInputForm(0, null);
                 // dialogForm holds the open dialog so GroupForm_Activated can bring it back to the
                 // front; it is cleared once the dialog returns.
@@ -901,7 +901,7 @@ namespace VelleVik
                 if ((selectedNode.Tag == null) || (string.IsNullOrEmpty(selectedNode.Tag.ToString())))
                 {
                     //グループ
-                    NameInputType = 1;
+                    NameInputType = Common.NameInputType.EditGroupName;
                     groupInputForm = new NameInputForm(0, selectedNode.Text);
 
                     dialogForm = groupInputForm;
@@ -917,7 +917,7 @@ namespace VelleVik
                     {
                         // Code 3 is printer rename; the dialog is prefilled with the current
                         // display text, including the (port) part.
-                        NameInputType = 3;
+                        NameInputType = Common.NameInputType.EditPrinterName;
 
                         printerNameInputForm = new PrinterNameInputForm(selectedNode.Text);
 
@@ -954,7 +954,7 @@ namespace VelleVik
 
                         dialogForm = userIDInputForm;
                         // Code 5 is user ID rename; only Text changes, and Tag keeps the old ID.
-                        NameInputType = 5;
+                        NameInputType = Common.NameInputType.ChangeChargeName;
                         if (userIDInputForm.ShowDialog() == DialogResult.OK)
                         {
                             selectedNode.Text = userIDInputForm.GetText();
@@ -1087,7 +1087,7 @@ namespace VelleVik
                     printerNameInputForm = new PrinterNameInputForm(null);
                     dialogForm = printerNameInputForm;
                     // Code 2 is adding a printer.
-                    NameInputType = 2;
+                    NameInputType = Common.NameInputType.AddPrinterName;
 
                     if (printerNameInputForm.ShowDialog() == DialogResult.OK)
                     {
@@ -1338,22 +1338,22 @@ namespace VelleVik
                                 && (!(dragDropNode.Text.Equals("1879048192")))))
                             {
                                 //プリンタの位置を「(」から探す
-                                string index;
+                                string entityName;
                                 int idx = -1;
 
-                                index = dragDropNode.Text;
+                                entityName = dragDropNode.Text;
 
                                 // The name before the last '(' is compared, as in ExistNode:
                                 // P1(LPT1) is checked as P1.
                                 idx = dragDropNode.Text.LastIndexOf('(');
                                 if (idx != -1) 
                                 {
-                                    index = dragDropNode.Text.Substring(0, idx);
+                                    entityName = dragDropNode.Text.Substring(0, idx);
                                 }
 
                                 // A target group that already holds an entity with this name
                                 // refuses the drop.
-                                if (!(ExistNode(targetNode, index)))
+                                if (!(ExistNode(targetNode, entityName)))
                                 {
                                     // A clone is added and a Move then removes the original, so a
                                     // Ctrl-drag copy leaves both. The removal is done here, not
@@ -1865,9 +1865,9 @@ namespace VelleVik
                 // IDs are quoted whole, e.g. "42".
                 if (type == 0)
                 {
-                    point = node.Text.ToString().LastIndexOf("(");
-                    result[0] = node.Text.ToString().Substring(0, point);
-                    result[1] = node.Text.ToString().Substring(point+1);
+                    point = node.Text.LastIndexOf("(");
+                    result[0] = node.Text.Substring(0, point);
+                    result[1] = node.Text.Substring(point+1);
                     nodeText.Append(result[0]);
                     nodeText.Append("\",\"");
                     nodeText.Append(result[1]);

@@ -188,8 +188,7 @@ namespace VelleVik
                 // this close.
                 closeFlag = true;
 
-                TreeNode node = orgNode;
-                String rec_old = node.Text;
+                String rec_old = orgNode.Text;
 
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
 
@@ -220,13 +219,13 @@ namespace VelleVik
                     String chargeName = null;
                     // chargeName holds the current name so that an unchanged name is not reported
                     // as its own duplicate.
-                    Int32 at = 0;
+                    Int32 parenIndex = 0;
                     if (GroupForm.NameInputType == NameInputType.EditPrinterName)
                     {
                         // Printer nodes read "name(suffix)", and the part before the last "(" is
                         // the name, so "P1(abc)" gives "P1".
-                        at = orgNode.Text.LastIndexOf("(");
-                        chargeName = orgNode.Text.Substring(0, at);
+                        parenIndex = orgNode.Text.LastIndexOf("(");
+                        chargeName = orgNode.Text.Substring(0, parenIndex);
                     }
                     else if (GroupForm.NameInputType == NameInputType.EditGroupName
                             || GroupForm.NameInputType == NameInputType.ChangeChargeName)
@@ -299,10 +298,10 @@ namespace VelleVik
                         // and the search is skipped.
                         if (!(rec_old.Equals(sb.ToString())))
                         {
-                            TreeNode ab = PrinterNameInputForm.Find(GroupForm.GroupTreeView.Nodes, match, true);
+                            TreeNode foundNode = PrinterNameInputForm.Find(GroupForm.GroupTreeView.Nodes, match, true);
                             // Only a found node whose text equals the composed string counts as a
                             // clash.
-                            if (ab != null && ab.Text.Equals(sb.ToString()))
+                            if (foundNode != null && foundNode.Text.Equals(sb.ToString()))
                             {
                                 message = ResourceUtil.GetResourceString("Message_23", true);
                                 MessageBox.Show(message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -419,13 +418,12 @@ namespace VelleVik
         /// <param name="e"></param>
         private void NodeTextBox_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key codes are compared as numbers: 39 Right, 37 Left, 35 End, 32 Space, 38 Up, 40
-            // Down. Suppressing a key keeps the caret and selection inside the entered text
-            // instead of in the empty prompt positions after it.
+            // Suppressing a key keeps the caret and selection inside the entered text instead of
+            // in the empty prompt positions after it.
             TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
 
             //Keycode of right hit
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                 //The check of the position of the cursor and the control
                 if (NodeTextBox.SelectionStart >= NodeTextBox.Text.Length)
@@ -456,7 +454,7 @@ namespace VelleVik
             }
 
             //Keycode of left hit
-            else if (e.KeyValue == 37)
+            else if (e.KeyCode == Keys.Left)
             {
                 //For selective invalid
                 if ((NodeTextBox.SelectionStart + NodeTextBox.SelectionLength) > NodeTextBox.Text.Length)
@@ -470,7 +468,7 @@ namespace VelleVik
             }
 
             //End keystroke
-            else if (e.KeyValue == 35)
+            else if (e.KeyCode == Keys.End)
             {
                 //Move the cursor to the end of the text after end is pressed
                 e.SuppressKeyPress = true;
@@ -483,28 +481,28 @@ namespace VelleVik
             }
 
             //space key
-            else if (e.KeyValue == 32 && formType == 1)
+            else if (e.KeyCode == Keys.Space && formType == 1)
             {
                 //space key invalid
                 e.SuppressKeyPress = true;
             }
 
             //Up key
-            else if (e.KeyValue == 38)
+            else if (e.KeyCode == Keys.Up)
             {
                 //Invalid Up key
                 e.SuppressKeyPress = true;
             }
 
             //Down key
-            else if (e.KeyValue == 40)
+            else if (e.KeyCode == Keys.Down)
             {
                 //Down key invalid
                 e.SuppressKeyPress = true;
             }
 
             //Japanese kanji input circumstances in formGROUP
-            else if (e.KeyValue == 229 && formType == 0)
+            else if (e.KeyCode == Keys.ProcessKey && formType == 0)
             {
                 //The Check of cursor position
                 if (NodeTextBox.SelectionStart < NodeTextBox.Text.Length)

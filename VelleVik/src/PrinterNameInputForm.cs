@@ -312,7 +312,7 @@ namespace VelleVik
          NameLabel.Text = ResourceUtil.GetResourceString("PrinterNameInputLabel", true);
          this.Text = ResourceUtil.GetResourceString("PrinterNameInputTitle", true);
          NodeTextBox.Visible = false;
-         NodeTextBox2.MaxLength = 32;
+         NodeTextBox2.MaxLength = PRINTER_SIZE;
          NodeTextBox2.TabIndex = 1;
          // Checking IPAddress raises IPAddress_CheckedChanged, which enables the octet boxes. The
          // port box is also disabled explicitly, so the starting state does not depend on that
@@ -332,13 +332,13 @@ namespace VelleVik
             // For example, "5" parses but splits into one part and goes to the port box.
             if (System.Net.IPAddress.TryParse(ipAddress, out ipAddr))
             {
-               String[] test = ipAddress.Split('.');
-               if (test.Length == 4)
+               String[] octets = ipAddress.Split('.');
+               if (octets.Length == 4)
                {
-                  IPMaskedTextBox.Text = test[0];
-                  IPMaskedTextBox2.Text = test[1];
-                  IPMaskedTextBox3.Text = test[2];
-                  IPMaskedTextBox4.Text = test[3];
+                  IPMaskedTextBox.Text = octets[0];
+                  IPMaskedTextBox2.Text = octets[1];
+                  IPMaskedTextBox3.Text = octets[2];
+                  IPMaskedTextBox4.Text = octets[3];
                }
                else
                {
@@ -468,16 +468,16 @@ namespace VelleVik
             {
                TraceUtil.WriteLog(TraceEventType.Verbose,
                    "node.Tag=" + node.Tag.ToString());
-               String tag = node.Text;
-               if (tag != null)
+               String address = node.Text;
+               if (address != null)
                {
                   // Takes what lies between the last "(" and the last ")". For "Lab(COM1)" the
                   // indexes are 3 and 8, giving Substring(4, 4) = "COM1". Text without parentheses
                   // yields a negative length, which throws and is rethrown below.
-                  tag = tag.Substring(tag.LastIndexOf('(') + 1, tag.LastIndexOf(')') - tag.LastIndexOf('(') - 1);
-                  // The comparison is exact and case-sensitive. Since tag is never null here, a
+                  address = address.Substring(address.LastIndexOf('(') + 1, address.LastIndexOf(')') - address.LastIndexOf('(') - 1);
+                  // The comparison is exact and case-sensitive. Since address is never null here, a
                   // null SearchIPAddress simply gives false.
-                  if (tag.Equals(PrinterNameInputForm.SearchIPAddress))
+                  if (address.Equals(PrinterNameInputForm.SearchIPAddress))
                   {
                      flag = true;
                   }
@@ -607,14 +607,14 @@ namespace VelleVik
          TraceUtil.WriteLog(TraceEventType.Verbose,
              TraceUtil.MethodStart);
 
-         // Marking key values 37 and 38 as input keys makes them reach this radio button's KeyDown
+         // Marking Left and Up as input keys makes them reach this radio button's KeyDown
          // instead of being taken by the form for navigation. IPAddress_KeyDown then moves focus
          // to Port.
-         if (e.KeyValue == 37)
+         if (e.KeyCode == Keys.Left)
          {
             e.IsInputKey = true;
          }
-         if (e.KeyValue == 38)
+         if (e.KeyCode == Keys.Up)
          {
             e.IsInputKey = true;
          }
@@ -631,12 +631,12 @@ namespace VelleVik
          TraceUtil.WriteLog(TraceEventType.Verbose,
              TraceUtil.MethodStart);
 
-         // Key value 37, and 38 (UP in the box handlers), move focus to the Port option.
-         if (e.KeyValue == 37)
+         // Left and Up move focus to the Port option.
+         if (e.KeyCode == Keys.Left)
          {
             Port.Select();
          }
-         if (e.KeyValue == 38)
+         if (e.KeyCode == Keys.Up)
          {
             Port.Select();
          }
@@ -686,12 +686,12 @@ namespace VelleVik
             TraceUtil.WriteLog(TraceEventType.Verbose,
                 TraceUtil.MethodStart);
 
-            // For key value 39, a caret at or past the end of the digits, or a selection ending
+            // For Right, a caret at or past the end of the digits, or a selection ending
             // exactly there, moves focus to the next box. A selection running past the end
             // collapses to a caret at the end; with Ctrl held the caret jumps to the end;
             // otherwise the key is handled normally. Example: with Text "12", start 0 and length
             // 3, the selection collapses to position 2.
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                if (IPMaskedTextBox.SelectionStart >= IPMaskedTextBox.Text.Length)
                {
@@ -713,12 +713,12 @@ namespace VelleVik
                   IPMaskedTextBox.SelectionStart = IPMaskedTextBox.Text.Length;
                }
             }
-            else if (e.KeyValue == 35)//END
+            else if (e.KeyCode == Keys.End)//END
             {
                // END, space, UP and DOWN are suppressed, so they never reach the box.
                e.SuppressKeyPress = true;
             }
-            else if ((e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105))// 0～9
+            else if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9))// 0～9
             {
                // KeyDown fires before the digit is inserted, so this condition holds for the key
                // press that would add a third digit after two typed ones. That press sends focus
@@ -728,15 +728,15 @@ namespace VelleVik
                   IPMaskedTextBox2.Select();
                }
             }
-            else if (e.KeyValue == 32)//SP
+            else if (e.KeyCode == Keys.Space)//SP
             {
                e.SuppressKeyPress = true;
             }
-            else if (e.KeyValue == 38)//UP
+            else if (e.KeyCode == Keys.Up)//UP
             {
                e.SuppressKeyPress = true;
             }
-            else if (e.KeyValue == 40)//DOWN
+            else if (e.KeyCode == Keys.Down)//DOWN
             {
                e.SuppressKeyPress = true;
             }
@@ -760,7 +760,7 @@ namespace VelleVik
             TraceUtil.WriteLog(TraceEventType.Verbose,
                 TraceUtil.MethodStart);
 
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                if (IPMaskedTextBox2.SelectionStart >= IPMaskedTextBox2.Text.Length)
                {
@@ -782,35 +782,35 @@ namespace VelleVik
                   IPMaskedTextBox2.SelectionStart = IPMaskedTextBox2.Text.Length;
                }
             }
-            else if (e.KeyValue == 37)
+            else if (e.KeyCode == Keys.Left)
             {
-               // With the caret at position 0, key value 37 moves focus back to the previous box.
+               // With the caret at position 0, Left moves focus back to the previous box.
                // The first box has no such branch because nothing precedes it.
                if (IPMaskedTextBox2.SelectionStart == 0)
                {
                   IPMaskedTextBox.Select();
                }
             }
-            else if (e.KeyValue == 35)//END
+            else if (e.KeyCode == Keys.End)//END
             {
                e.SuppressKeyPress = true;
             }
-            else if ((e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105))// 0～9
+            else if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9))// 0～9
             {
                if (IPMaskedTextBox2.Text.Length == 2 && IPMaskedTextBox2.SelectionStart == 2)
                {
                   IPMaskedTextBox3.Select();
                }
             }
-            else if (e.KeyValue == 32)//SP
+            else if (e.KeyCode == Keys.Space)//SP
             {
                e.SuppressKeyPress = true;
             }
-            else if (e.KeyValue == 38)//UP
+            else if (e.KeyCode == Keys.Up)//UP
             {
                e.SuppressKeyPress = true;
             }
-            else if (e.KeyValue == 40)//DOWN
+            else if (e.KeyCode == Keys.Down)//DOWN
             {
                e.SuppressKeyPress = true;
             }
@@ -834,7 +834,7 @@ namespace VelleVik
             TraceUtil.WriteLog(TraceEventType.Verbose,
                 TraceUtil.MethodStart);
 
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                if (IPMaskedTextBox3.SelectionStart >= IPMaskedTextBox3.Text.Length)
                {
@@ -856,33 +856,33 @@ namespace VelleVik
                   IPMaskedTextBox3.SelectionStart = IPMaskedTextBox3.Text.Length;
                }
             }
-            else if (e.KeyValue == 37)
+            else if (e.KeyCode == Keys.Left)
             {
                if (IPMaskedTextBox3.SelectionStart == 0)
                {
                   IPMaskedTextBox2.Select();
                }
             }
-            else if (e.KeyValue == 35)//END
+            else if (e.KeyCode == Keys.End)//END
             {
                e.SuppressKeyPress = true;
             }
-            else if ((e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105))// 0～9
+            else if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9))// 0～9
             {
                if (IPMaskedTextBox3.Text.Length == 2 && IPMaskedTextBox3.SelectionStart == 2)
                {
                   IPMaskedTextBox4.Select();
                }
             }
-            else if (e.KeyValue == 32)//SP
+            else if (e.KeyCode == Keys.Space)//SP
             {
                e.SuppressKeyPress = true;
             }
-            else if (e.KeyValue == 38)//UP
+            else if (e.KeyCode == Keys.Up)//UP
             {
                e.SuppressKeyPress = true;
             }
-            else if (e.KeyValue == 40)//DOWN
+            else if (e.KeyCode == Keys.Down)//DOWN
             {
                e.SuppressKeyPress = true;
             }
@@ -906,7 +906,7 @@ namespace VelleVik
             TraceUtil.WriteLog(TraceEventType.Verbose,
                 TraceUtil.MethodStart);
 
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                // The last box has no next box, so the cases that move focus onward in the other
                // boxes suppress the key instead. It also has no digit branch, since typing cannot
@@ -931,26 +931,26 @@ namespace VelleVik
                   IPMaskedTextBox4.SelectionStart = IPMaskedTextBox4.Text.Length;
                }
             }
-            else if (e.KeyValue == 37)
+            else if (e.KeyCode == Keys.Left)
             {
                if (IPMaskedTextBox4.SelectionStart == 0)
                {
                   IPMaskedTextBox3.Select();
                }
             }
-            else if (e.KeyValue == 35)//END
+            else if (e.KeyCode == Keys.End)//END
             {
                e.SuppressKeyPress = true;
             }
-            else if (e.KeyValue == 32)//SP
+            else if (e.KeyCode == Keys.Space)//SP
             {
                e.SuppressKeyPress = true;
             }
-            else if (e.KeyValue == 38)//UP
+            else if (e.KeyCode == Keys.Up)//UP
             {
                e.SuppressKeyPress = true;
             }
-            else if (e.KeyValue == 40)//DOWN
+            else if (e.KeyCode == Keys.Down)//DOWN
             {
                e.SuppressKeyPress = true;
             }
@@ -1018,9 +1018,9 @@ namespace VelleVik
 
             TraceUtil.WriteLog(TraceEventType.Information,
                 e.KeyValue.ToString());
-            // Key value 16 alone, and key values 56 or 57 with Shift as the only modifier, are
+            // Shift alone, and 8 or 9 with Shift as the only modifier, are
             // suppressed. KeyUp strips parentheses anyway, whatever keys produced them.
-            if (e.KeyValue == 16 || (e.Modifiers == Keys.Shift && (e.KeyValue == 56 || e.KeyValue == 57)))
+            if (e.KeyCode == Keys.ShiftKey || (e.Modifiers == Keys.Shift && (e.KeyCode == Keys.D8 || e.KeyCode == Keys.D9)))
             {
                e.SuppressKeyPress = true;
             }
@@ -1045,14 +1045,14 @@ namespace VelleVik
             TraceUtil.WriteLog(TraceEventType.Verbose,
                 TraceUtil.MethodStart);
 
-            // Follows the same pattern as IPAddress_PreviewKeyDown for key values 39 and 40, so
+            // Follows the same pattern as IPAddress_PreviewKeyDown for Right and Down, so
             // Port_KeyDown receives them and moves focus back to the address option. Together the
             // two pairs let these keys move focus between the options.
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                e.IsInputKey = true;
             }
-            if (e.KeyValue == 40)
+            if (e.KeyCode == Keys.Down)
             {
                e.IsInputKey = true;
             }
@@ -1077,11 +1077,11 @@ namespace VelleVik
             TraceUtil.WriteLog(TraceEventType.Verbose,
                 TraceUtil.MethodStart);
 
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                IPAddress.Select();
             }
-            if (e.KeyValue == 40)
+            if (e.KeyCode == Keys.Down)
             {
                IPAddress.Select();
             }
