@@ -35,7 +35,7 @@ namespace VelleVik
                 String key = "UnitList";
                 Char delim = ',';
                 StringBuilder path = new StringBuilder();
-                path.Append(FileUtil.ExePath).Append(Path.DirectorySeparatorChar).Append("VelleVikUnit.ini");
+                path.Append(FileUtil.ExePath).Append(Path.DirectorySeparatorChar).Append(FileUtil.CHARGE_UNIT_FILE);
                 // The default is empty, so a missing file, section or key leaves the list empty.
                 String unitStrings = FileUtil.WrapperGetPrivateProfileString(section, key, String.Empty, path.ToString());
                 if (unitStrings != String.Empty)

@@ -350,7 +350,7 @@ namespace VelleVik
                 // as plain text.
                 sb.Append(FileUtil.ExePath);
                 sb.Append(Path.DirectorySeparatorChar);
-                sb.Append("VELROTROReportDefaultSetting.ini");
+                sb.Append(FileUtil.RESULT_DEFAULT_FILE);
                 this.iniFile = sb.ToString();
 
                 // iniFile, the target of the Save button, and defaultSettingFilePath both start as

@@ -812,7 +812,7 @@ namespace VelleVik
                         // An item is recorded as removed only when it is shown but unchecked.
                         if (!checkedListBox.CheckedItems.Contains(itemList[i]))
                         {
-                            deleteList.Add((itemList[i]).ToString());
+                            deleteList.Add(itemList[i]);
                         }
                     }
                 }

@@ -238,10 +238,10 @@ namespace VelleVik
                     subFolderFlag = false;
                 }
                 //ツール内のiniファイルのパス設定
-                FileUtil.PRINTER_GROUP_FILE_FULLPATH = FileUtil.ExePath + Path.DirectorySeparatorChar + "PrnGrp.ini";
+                FileUtil.PRINTER_GROUP_FILE_FULLPATH = FileUtil.ExePath + Path.DirectorySeparatorChar + FileUtil.PRINTER_GROUP_FILE;
                 // The group and equivalent ini files are expected in the executable's folder.
-                FileUtil.USER_GROUP_FILE_FULLPATH = FileUtil.ExePath + Path.DirectorySeparatorChar + "UserGrp.ini";
-                FileUtil.EQUIVALENT_FILE_FULLPATH = FileUtil.ExePath + Path.DirectorySeparatorChar + "VELROTROEquivalent.ini";
+                FileUtil.USER_GROUP_FILE_FULLPATH = FileUtil.ExePath + Path.DirectorySeparatorChar + FileUtil.USER_GROUP_FILE;
+                FileUtil.EQUIVALENT_FILE_FULLPATH = FileUtil.ExePath + Path.DirectorySeparatorChar + FileUtil.EQUIVALENT_FILE;
                 // ﾛｸﾞﾌｧｲﾙの設定
                 TraceUtil.SetLog(isAdmin);
                 //格納フォルダ

@@ -980,11 +980,11 @@ namespace VelleVik
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
 
                 string group, key, value;
-                int megaCount;
+                int printerCount;
                 StringBuilder stringBuilder = new StringBuilder();
                 string iniPath;
                 // Key in each section giving how many Printer_n entries it lists.
-                string rootName = "PrinterNum";
+                string numKey = "PrinterNum";
                 //所属なしを取得
                 string nonGroup = ResourceUtil.GetResourceString("NoGroup");
                 TreeNode groupNode = null;
@@ -1003,21 +1003,21 @@ namespace VelleVik
                 //所属のあるプリンタはその所属の下に、所属なしのプリンタは最後に表示される
 
                 //iniFile内のすべてのsectionNameを取得する
-                iniPath = FileUtil.ExePath + Path.DirectorySeparatorChar + "PrnGrp.ini";
+                iniPath = FileUtil.ExePath + Path.DirectorySeparatorChar + FileUtil.PRINTER_GROUP_FILE;
                 // Without the group settings file the dialog cannot be built, so construction
                 // stops with code 0019.
                 if (!File.Exists(iniPath)) { TraceUtil.WriteLog(TraceEventType.Error, "ErrorCode=0019"); throw new MyApplicationException("0019"); }
-                string[] iniFile = FileUtil.WrapperGetPrivateProfileStringA(iniPath);
+                string[] sectionNames = FileUtil.WrapperGetPrivateProfileStringA(iniPath);
                 // j starts at 1, so the first name returned by the section reader is not read as a
                 // group section.
-                if (iniFile != null)
+                if (sectionNames != null)
                 {
-                    for (int j = 1; j < iniFile.Length; j++)
+                    for (int j = 1; j < sectionNames.Length; j++)
                     {
                         //groupを取得
                         key = "Series";
                         // Series names the group that the section's printers belong to.
-                        group = FileUtil.WrapperGetPrivateProfileString(iniFile[j], key, null, iniPath);
+                        group = FileUtil.WrapperGetPrivateProfileString(sectionNames[j], key, null, iniPath);
                         //groupの存在判定
                         if (!group.Equals(nonGroup) && !group.Equals(""))
                         {
@@ -1033,15 +1033,15 @@ namespace VelleVik
                             groupNode = PrinterTree.Nodes[0].Nodes["NoGroup"];
                         }
                         //プリンタ数を取得
-                        megaCount = FileUtil.WrapperGetPrivateProfileInt(iniFile[j], rootName, 0, iniPath); //指定キーの値（数字）を読み込む
-                        for (int i = 0; i < megaCount; i++)
+                        printerCount = FileUtil.WrapperGetPrivateProfileInt(sectionNames[j], numKey, 0, iniPath); //指定キーの値（数字）を読み込む
+                        for (int i = 0; i < printerCount; i++)
                         {
                             string number = (i + 1).ToString();
                             // Builds the keys Printer_1, Printer_2 and so on from the prefix kept
                             // in the builder.
                             stringBuilder.Append(number);	                       //ループカウント＋１をつなげる
                             //iniファイルから値を取得
-                            value = FileUtil.WrapperGetPrivateProfileString(iniFile[j], stringBuilder.ToString(), null, iniPath);
+                            value = FileUtil.WrapperGetPrivateProfileString(sectionNames[j], stringBuilder.ToString(), null, iniPath);
                             //対象グループに子プリンターを登録
                             GroupForm.AddChild(group, value, 0, PrinterTree, groupNode);
                             // Removing number.Length characters also strips multi-digit suffixes:
@@ -1172,17 +1172,16 @@ namespace VelleVik
                     {
                         StringBuilder stringBuilder;
                         string tagStrTemp = printerKey.Tag.ToString();
-                        string ip = tagStrTemp;
                         //IPアドレス部分を取得（Tagに「IP,ファイル名」の形式で保持）
-                        string[] ip1 = ip.Split(',');
+                        string[] tagParts = tagStrTemp.Split(',');
                         stringBuilder = new StringBuilder();
-                        stringBuilder.Append(ip1[0]);
+                        stringBuilder.Append(tagParts[0]);
                         stringBuilder.Append(',');
                         stringBuilder.Append(fileName);
                         // Substring from the address length keeps the comma and all older paths.
                         // Example: Tag ip,a.csv plus b.csv gives ip + ,b.csv + ,a.csv, that is
                         // ip,b.csv,a.csv.
-                        stringBuilder.Append(tagStrTemp.Substring(ip1[0].Length));
+                        stringBuilder.Append(tagStrTemp.Substring(tagParts[0].Length));
 
                         printerKey.Tag = stringBuilder.ToString();
                     }
@@ -1458,7 +1457,7 @@ namespace VelleVik
             {
                 //ログの記録開始
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
-                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.Inparam, "node.Text", node.Text.ToString(), "check", check.ToString());
+                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.Inparam, "node.Text", node.Text, "check", check.ToString());
 
                 if (!check)
                 {//チェックを外した時
@@ -1640,7 +1639,7 @@ namespace VelleVik
             // list to groupListList. Every node is recursed into, checked or not, so nested
             // checked groups get their own lists.
             int count = 0;
-            bool any = false;
+            bool firstPrinterChecked = false;
             TreeNode printerKey = null;
             // count and hierarchical are declared once per call, so they carry over from one node
             // of treeNodes to the next; each recursive call starts them at zero.
@@ -1648,9 +1647,9 @@ namespace VelleVik
             try
             {
                 // Holds the root's text and is used to recognise the root while climbing parents.
-                string language = ResourceUtil.GetResourceString("RootAllPrinter");
+                string rootAll = ResourceUtil.GetResourceString("RootAllPrinter");
                 //親ノード名保持配列
-                List<string> differenceList = new List<string>();
+                List<string> parentNames = new List<string>();
 
                 StringBuilder stringBuilder = new StringBuilder();
 
@@ -1661,7 +1660,7 @@ namespace VelleVik
                 }
                 foreach (TreeNode treeNode in treeNodes)
                 {
-                    any = false;
+                    firstPrinterChecked = false;
                     if (treeNode.Checked)
                     {
                         if (treeNode.Tag == null)
@@ -1669,38 +1668,38 @@ namespace VelleVik
                             TreeNode nowNode = treeNode;
                             // The root itself has no ancestors to list, so its group name is just
                             // its own text.
-                            if (!nowNode.Text.Equals(language))
+                            if (!nowNode.Text.Equals(rootAll))
                             {
 
                                 // Climbs until the parent is the root, collecting ancestor texts
                                 // from nearest to farthest. A direct child of the root collects
                                 // nothing.
-                                while (!nowNode.Parent.Text.Equals(language))
+                                while (!nowNode.Parent.Text.Equals(rootAll))
                                 {
                                     nowNode = nowNode.Parent;
-                                    differenceList.Add(nowNode.Text);
+                                    parentNames.Add(nowNode.Text);
                                 }
                             }
                             //グループ名の文字列を作成
-                            for (int i = 0; i < differenceList.Count; i++)
+                            for (int i = 0; i < parentNames.Count; i++)
                             {
                                 // Reverses the collected texts and joins them with a dash
                                 // separator. A group Sub under Floor under the root gives Floor -
                                 // Sub.
-                                stringBuilder.Append(differenceList[differenceList.Count - 1 - i]);
+                                stringBuilder.Append(parentNames[parentNames.Count - 1 - i]);
                                 stringBuilder.Append(" - ");
                             }
                             stringBuilder.Append(treeNode.Text);
                             groupList.Add(stringBuilder.ToString());
                             stringBuilder.Remove(0, stringBuilder.Length);
                             // Both buffers are emptied so the next group's name starts fresh.
-                            differenceList.Clear();
+                            parentNames.Clear();
 
                             TreeNode preNode = treeNode;
                             // Descends along first children until it reaches a level whose nodes
                             // carry Tags, which are printers; hierarchical counts the levels
                             // passed. At that level it adds every checked printer, and the first
-                            // printer being checked sets any.
+                            // printer being checked sets firstPrinterChecked.
                             while (!evenFlag)
                             {
                                 if (preNode.FirstNode != null)
@@ -1727,8 +1726,8 @@ namespace VelleVik
                                     {
                                         if (preNode.Checked)//１つ目がﾁｪｯｸされていたら
                                         {
-                                            groupList = SplitDatePrinterNameIP(preNode, groupList);
-                                            any = true;
+                                            groupList = AddPrinterName(preNode, groupList);
+                                            firstPrinterChecked = true;
                                             printerKey = preNode;
                                         }
                                     }
@@ -1736,7 +1735,7 @@ namespace VelleVik
                                     {
                                         if (preNode.Checked)
                                         {
-                                            groupList = SplitDatePrinterNameIP(preNode, groupList);
+                                            groupList = AddPrinterName(preNode, groupList);
                                         }
                                     }
                                     evenFlag = true;
@@ -1749,7 +1748,7 @@ namespace VelleVik
                             // When the first printer was checked, the walk below starts from its
                             // parent with count 1; otherwise it starts at the printer level with
                             // count 0.
-                            if (any)
+                            if (firstPrinterChecked)
                             {
                                 printerKey = printerKey.Parent;
                                 count++;
@@ -1808,13 +1807,13 @@ namespace VelleVik
                                             {
                                                 if (printerKey2.Checked)
                                                 {
-                                                    groupList = SplitDatePrinterNameIP(printerKey2, groupList);
+                                                    groupList = AddPrinterName(printerKey2, groupList);
                                                 }
                                                 while ((printerKey2 = printerKey2.NextNode) != null)
                                                 {
                                                     if (printerKey2.Checked)
                                                     {
-                                                        groupList = SplitDatePrinterNameIP(printerKey2, groupList);
+                                                        groupList = AddPrinterName(printerKey2, groupList);
                                                     }
                                                 }
                                             }
@@ -1860,7 +1859,7 @@ namespace VelleVik
             }
         }
 
-        private List<string> SplitDatePrinterNameIP(TreeNode node, List<string> groupList)
+        private List<string> AddPrinterName(TreeNode node, List<string> groupList)
         {
             try
             {
@@ -2104,37 +2103,37 @@ namespace VelleVik
 
             //同じ項目を持つグラフリストのチェック状態を連動させる
             int index;
-            // FindStringExact returns -1 when no item matches; its comparison ignores case.
+            // FindStringExact returns ListBox.NoMatches when no item matches; its comparison ignores case.
             index = GraphListSheets.FindStringExact(totalItemcheck);
-            if (index != -1)
+            if (index != ListBox.NoMatches)
             {
                 CheckGraphListBox(GraphListSheets, e, index);
             }
             else
             {
                 index = GraphListFees.FindStringExact(totalItemcheck);
-                if (index != -1)
+                if (index != ListBox.NoMatches)
                 {
                     CheckGraphListBox(GraphListFees, e, index);
                 }
                 else
                 {
                     index = GraphListTime.FindStringExact(totalItemcheck);
-                    if (index != -1)
+                    if (index != ListBox.NoMatches)
                     {
                         this.CheckGraphListBox(GraphListTime, e, index);
                     }
                     else
                     {
                         index = GraphListPages.FindStringExact(totalItemcheck);
-                        if (index != -1)
+                        if (index != ListBox.NoMatches)
                         {
                             this.CheckGraphListBox(GraphListPages, e, index);
                         }
                         else
                         {
                             index = GraphListJobs.FindStringExact(totalItemcheck);
-                            if (index != -1)
+                            if (index != ListBox.NoMatches)
                             {
                                 this.CheckGraphListBox(GraphListJobs, e, index);
                             }
@@ -2317,7 +2316,7 @@ namespace VelleVik
                 int startDateColumnIndex = -1;
                 int logAcDateColumnIndex = -1;
                 // Index of the segment being filled; it also indexes logData.
-                int logBefore = 0;
+                int segmentIndex = 0;
                 //日本語か英語かで取得するファイルエンコードを変更
                 string language = ToolMenuForm.resourceDefine.Language;
 
@@ -2392,9 +2391,9 @@ namespace VelleVik
                         string[] column = columns;
                         if (columns != null)
                         {
-                            // logBefore is still 0 here, so the first data row always opens
+                            // segmentIndex is still 0 here, so the first data row always opens
                             // segment 0.
-                            if (logBefore == 0)
+                            if (segmentIndex == 0)
                             {
                                 printer.Add(columns[printerColumnIndex]);
                                 ip.Add(columns[ipColumnIndex]);
@@ -2432,7 +2431,7 @@ namespace VelleVik
                                     column[ipColumnIndex].Equals(columns[ipColumnIndex]) &&
                                     logNoAfter == logNoBefore + 1)
                                 {
-                                    logData[logBefore].Rows.Add(columns);
+                                    logData[segmentIndex].Rows.Add(columns);
                                     column = columns;
                                 }
                                 else if (String.IsNullOrEmpty(columns[printerColumnIndex]) &&
@@ -2442,7 +2441,7 @@ namespace VelleVik
                                     // Rows with blank printer and address and the same LogNo stay
                                     // with the current segment; column is not advanced, so
                                     // numbering keeps following the last numbered row.
-                                    logData[logBefore].Rows.Add(columns);
+                                    logData[segmentIndex].Rows.Add(columns);
                                 }
                                 else
                                 {
@@ -2453,8 +2452,8 @@ namespace VelleVik
                                     DataTable newLogData = new DataTable();
                                     newLogData = AddColumns(columnTitles, newLogData);
                                     logData.Add(newLogData);
-                                    logBefore++;
-                                    logData[logBefore].Rows.Add(columns);
+                                    segmentIndex++;
+                                    logData[segmentIndex].Rows.Add(columns);
                                     column = columns;
                                 }
                             }
@@ -2549,7 +2548,7 @@ namespace VelleVik
             {
                 //ログの記録開始
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
-                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.Inparam, "node.Text", node.Text.ToString(), "check", check.ToString());
+                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.Inparam, "node.Text", node.Text, "check", check.ToString());
 
                 if (!check)
                 {//チェックを外した時
@@ -2848,7 +2847,7 @@ namespace VelleVik
                 StringBuilder sb = new StringBuilder();
                 sb.Append(FileUtil.ExePath);
                 sb.Append(Path.DirectorySeparatorChar);
-                sb.Append("VELROTROReportDefaultSetting.ini");
+                sb.Append(FileUtil.RESULT_DEFAULT_FILE);
                 iniFile = sb.ToString();
 
                 //ログの記録終了
@@ -4037,7 +4036,7 @@ namespace VelleVik
                 for (int i = 0; i < graphList.Count; i++)
                 {
                     indexTemp = TotalListBox.FindStringExact(graphList[i]);
-                    if (indexTemp != -1)
+                    if (indexTemp != ListBox.NoMatches)
                     {
                         index.Add(indexTemp);
                     }
