@@ -77,10 +77,10 @@ namespace VelleVik
             try
             {
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
-                String section = "SelectedUnit";
+                String key = "SelectedUnit";
                 String strValue = UnitComboBox.Text;
                 // The combo text is saved to settings before the in-memory unit changes.
-                FileUtil.WriteAppConfig(section, strValue, true);
+                FileUtil.WriteAppConfig(key, strValue, true);
                 // Compared before ChargeUnit is overwritten, so open result windows get the
                 // information notice only when the unit really changes.
                 if (ToolMenuForm.ResultFormCount > 0 && !ToolMenuForm.ChargeUnit.Equals(strValue))

@@ -189,7 +189,7 @@ namespace VelleVik
             // each refusal, on Cancel and on any exception.
             try
             {
-                TraceUtil.WriteLog(TraceEventType.Verbose, "Method Start");
+                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
 
                 //総括帳票TOP画面グラフ情報取得チェック
                 if (CheckGraphItem() == false)
@@ -286,20 +286,20 @@ namespace VelleVik
 
                 // This local is the ref checkCount of ReadWriteGraphUnitClassificaton, which the
                 // write branch never changes; INT0 goes in as that method's format result.
-                int formatValue = FORMAT_SUCCESS;
+                int checkCount = FORMAT_SUCCESS;
                 //グラフ作成単位書き込み処理をコール
                 ReadWriteGraphUnitClassificaton(SheetsCheckBox, GraphListSheets, GRAPH_SHEETS_KEY, DEFAULT_FLAG_TRUE, iniFile,
-                                      INT0, ref formatValue);
+                                      INT0, ref checkCount);
                 // Each chart unit is stored under its own key in DQ_SECT_GRAPH_UNIT as "1" or "0",
                 // taken from the matching check box.
                 ReadWriteGraphUnitClassificaton(FeesCheckBox, GraphListFees, GRAPH_FEES_KEY, DEFAULT_FLAG_TRUE, iniFile,
-                                      INT0, ref formatValue);
+                                      INT0, ref checkCount);
                 ReadWriteGraphUnitClassificaton(TimeCheckBox, GraphListTime, GRAPH_TIME_KEY, DEFAULT_FLAG_TRUE, iniFile,
-                                      INT0, ref formatValue);
+                                      INT0, ref checkCount);
                 ReadWriteGraphUnitClassificaton(PagesCheckBox, GraphListPages, GRAPH_PAGES_KEY, DEFAULT_FLAG_TRUE, iniFile,
-                                      INT0, ref formatValue);
+                                      INT0, ref checkCount);
                 ReadWriteGraphUnitClassificaton(JobsCheckBox, GraphListJobs, GRAPH_JOBS_KEY, DEFAULT_FLAG_TRUE, iniFile,
-                                      INT0, ref formatValue);
+                                      INT0, ref checkCount);
 
                 //デフォルトの料金を書く
                 WriteDefaultFees();
@@ -307,7 +307,7 @@ namespace VelleVik
                 //デフォルトの総括設定値ビューを書く
                 WriteDefaultView();
 
-                TraceUtil.WriteLog(TraceEventType.Verbose, "Method End");
+                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodEnd);
                 return (INT0);
             }
             catch (MyApplicationException)
@@ -731,7 +731,7 @@ namespace VelleVik
             string section = DQ_SECT_CLASS;
             string key = null;
             string checkOnWrite = "0";
-            bool anwWriteValue = false;
+            bool isChecked = false;
             int i;
             string err;
 
@@ -783,9 +783,9 @@ namespace VelleVik
                     if (flag)
                     {
                         //チェック状態取得
-                        anwWriteValue = classListBox.GetItemChecked(i);
+                        isChecked = classListBox.GetItemChecked(i);
                         //1かどうか判定
-                        if (anwWriteValue)
+                        if (isChecked)
                         {
                             checkOnWrite = "1";
                         }
@@ -863,14 +863,14 @@ namespace VelleVik
             // JARadioButton.
             try
             {
-                TraceUtil.WriteLog(TraceEventType.Verbose, "Method Start");
+                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
                 string section = "Fee";
                 string key = DEF_KEY_SELECT;
                 string checkOnWrite = "0";
 
                 FileUtil.WrapperWritePrivateProfileString(section, key, checkOnWrite, iniFile);
 
-                TraceUtil.WriteLog(TraceEventType.Verbose, "Method End");
+                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodEnd);
 
             }
             catch (Exception ex)
@@ -890,7 +890,7 @@ namespace VelleVik
             // GraphListRadioButton, "0". This is the inverse of ReadDefaultView.
             try
             {
-                TraceUtil.WriteLog(TraceEventType.Verbose, "Method Start");
+                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodStart);
                 string section = "View";
                 string key = DEF_KEY_SELECT;
                 string checkOnWrite = "0";
@@ -906,7 +906,7 @@ namespace VelleVik
 
                 FileUtil.WrapperWritePrivateProfileString(section, key, checkOnWrite, iniFile);
 
-                TraceUtil.WriteLog(TraceEventType.Verbose, "Method End");
+                TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodEnd);
 
             }
             catch (Exception ex)
@@ -952,8 +952,8 @@ namespace VelleVik
                     // Write
                     if (flag)
                     {
-                        bool anwWriteValue = checkedListBox.GetItemChecked(i);
-                        if (anwWriteValue == true)
+                        bool isChecked = checkedListBox.GetItemChecked(i);
+                        if (isChecked == true)
                         {
                             checkOnWrite = "1";
                         }
@@ -1194,7 +1194,7 @@ namespace VelleVik
                     {
                         // 総括設定ファイル作成処理
                         int result = this.WriteSettingFile(sfd.FileName, 1);
-                        if (result == 0)
+                        if (result == INT0)
                         {
                             settingFilePath = sfd.FileName;
                         }
@@ -1282,8 +1282,8 @@ namespace VelleVik
                     // Write
                     if (flag)
                     {
-                        bool anwWriteValue = checkedListBox.GetItemChecked(i);
-                        if (anwWriteValue == true)
+                        bool isChecked = checkedListBox.GetItemChecked(i);
+                        if (isChecked == true)
                         {
                             checkOnWrite = "1";
                         }
@@ -1334,7 +1334,7 @@ namespace VelleVik
             // sees 4, so at most four get checked. formatValue is returned unchanged.
             string section = DQ_SECT_GRAPH_UNIT;
             string checkOnWrite = "0";
-            bool anwWriteValue = false;
+            bool isChecked = false;
 
             try
             {
@@ -1344,9 +1344,9 @@ namespace VelleVik
                 if (flag)
                 {
                     //チェック状態取得
-                    anwWriteValue = checkBox.Checked;
+                    isChecked = checkBox.Checked;
                     //1かどうか判定
-                    if (anwWriteValue)
+                    if (isChecked)
                     {
                         checkOnWrite = "1";
                     }

@@ -639,23 +639,23 @@ namespace VelleVik
                     if (!String.IsNullOrEmpty(this.chargeString))
                     {
                         // 課金アイテム項目チェック(グラフ)
-                        int countCharge = deleteGraphList.IndexOf(ResourceUtil.LocalItemList[6]);
+                        int chargeIndex = deleteGraphList.IndexOf(ResourceUtil.LocalItemList[6]);
                         // 課金アイテム項目がある。
-                        if (countCharge != -1)
+                        if (chargeIndex != -1)
                         {
                             // Only the first occurrence found by IndexOf of entry 6 of
                             // ResourceUtil.LocalItemList is renamed to chargeString. The step is
                             // skipped when chargeString is null or empty.
-                            deleteGraphList[countCharge] = this.chargeString;
+                            deleteGraphList[chargeIndex] = this.chargeString;
                         }
                         // 課金アイテム項目チェック(集計対象)
-                        countCharge = deleteItemList.IndexOf(ResourceUtil.LocalItemList[6]);
+                        chargeIndex = deleteItemList.IndexOf(ResourceUtil.LocalItemList[6]);
                         // 課金アイテム項目がある。
-                        if (countCharge != -1)
+                        if (chargeIndex != -1)
                         {
                             // The same rename is applied to the totals delete list. The checked
                             // lists built below are never renamed.
-                            deleteItemList[countCharge] = this.chargeString;
+                            deleteItemList[chargeIndex] = this.chargeString;
                         }
                     }
                     #endregion

@@ -111,12 +111,12 @@ namespace VelleVik
                                 TraceUtil.WriteLog(TraceEventType.Warning, "compare Fees");
                                 // The float difference is reduced to -1, 0 or 1, so "1.5" against
                                 // "2" gives -0.5 and a result of -1.
-                                float narrowFee = float.Parse(x) - float.Parse(y);
-                                if (narrowFee < 0)
+                                float difference = float.Parse(x) - float.Parse(y);
+                                if (difference < 0)
                                 {
                                     result = -1;
                                 }
-                                else if (narrowFee > 0)
+                                else if (difference > 0)
                                 {
                                     result = 1;
                                 }

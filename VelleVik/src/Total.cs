@@ -316,10 +316,10 @@ namespace VelleVik
                             // The Series key is checked only for the first key of a section: a
                             // section with no user IDs but with a Series value is passed over,
                             // while a section with neither ends the scan.
-                            string tempUserID = FileUtil.WrapperGetPrivateProfileString(seriestring.ToString(), "Series",
+                            string seriesValue = FileUtil.WrapperGetPrivateProfileString(seriestring.ToString(), "Series",
                                 null, FileUtil.USER_GROUP_FILE_FULLPATH);
 
-                            if (string.IsNullOrEmpty(tempUserID))
+                            if (string.IsNullOrEmpty(seriesValue))
                             {
                                 break;
                             }
@@ -2413,16 +2413,16 @@ namespace VelleVik
                 int value = 1;
 
                 // ステータス情報
-                string service = null;
+                string communicationMode = null;
                 string communicationModeKey = ToolMenuForm.resourceDefine.ExportCommunicationMode;
 
                 if (dataRow[0].Table.Columns.Contains(communicationModeKey))
                 {
-                    service = dataRow[0][communicationModeKey].ToString();
+                    communicationMode = dataRow[0][communicationModeKey].ToString();
 
-                    TraceUtil.WriteLog(TraceEventType.Verbose,"Communication Mode Value=" + service);
+                    TraceUtil.WriteLog(TraceEventType.Verbose,"Communication Mode Value=" + communicationMode);
 
-                    CompareByJobRow(headerName, headerValue, service, conditionList, value, ipAddress, printerGroupListList);
+                    CompareByJobRow(headerName, headerValue, communicationMode, conditionList, value, ipAddress, printerGroupListList);
                 }
 
                 TraceUtil.WriteLog(TraceEventType.Verbose, TraceUtil.MethodEnd);
@@ -3157,17 +3157,14 @@ namespace VelleVik
                     {
                         // Parses with a fixed culture whatever the UI language, so "1,234.5" reads
                         // as 1234.5 and text that does not fit that format throws.
-                        CultureInfo ci = new CultureInfo("ja-JP");
-                        fee = decimal.Parse(feeString, ci);
+                        fee = decimal.Parse(feeString, new CultureInfo("ja-JP"));
                     }
                     else
                     {
-                        fee = new decimal(0);
+                        fee = decimal.Zero;
                     }
 
-					string status = dataRow[0][itemKey].ToString();
-
-					TraceUtil.WriteLog(TraceEventType.Verbose, "Fees Value = " + status);
+					TraceUtil.WriteLog(TraceEventType.Verbose, "Fees Value = " + feeString);
 
                     feesDelegate(headerName, headerValue, itemKey, fee, ipAddress, printerGroupListList);
                 }
@@ -3421,14 +3418,14 @@ namespace VelleVik
                     new string[] { "headerName", headerName, "headerValue", headerValue ,"ipAddress",ipAddress});
 
                 bool equivalentFlag = false;
-                int dictValue = 0, cutValue = 0;
+                int sheetCount = 0, cutValue = 0;
                 string strTemp, itemTemp, duplexValue, nupValue, paperSize = null,
                     sheetKey, nupKey, duplexKey, paperSizeKey;
 
                 List<string> conditionList = new List<string>();
 
-                string monoItem = ToolMenuForm.resourceDefine.Item79;
-                string upItem = ToolMenuForm.resourceDefine.Item81;
+                string simplexItem = ToolMenuForm.resourceDefine.Item79;
+                string oneUpItem = ToolMenuForm.resourceDefine.Item81;
 
                 sheetKey = ToolMenuForm.resourceDefine.ExportSheets;
                 duplexKey = ToolMenuForm.resourceDefine.ExportDuplex;
@@ -3453,7 +3450,7 @@ namespace VelleVik
                         paperSize = "A4";
                     }
 
-                    if (duplexValue.Equals(monoItem) && nupValue.Equals(upItem))
+                    if (duplexValue.Equals(simplexItem) && nupValue.Equals(oneUpItem))
                     {
                         for (int i = 0; i < dataRow.Length; i++)
                         {
@@ -3462,11 +3459,11 @@ namespace VelleVik
 
                             if (string.IsNullOrEmpty(strTemp))
                             {
-                                dictValue = 0;
+                                sheetCount = 0;
                             }
                             else
                             {
-                                dictValue = int.Parse(strTemp);
+                                sheetCount = int.Parse(strTemp);
                             }
 
                             // 用紙サイズ列が存在する場合
@@ -3481,7 +3478,7 @@ namespace VelleVik
                             }
 
                             // 用紙サイズ計算
-                            dictValue = Equivalent(dictValue, paperSize);
+                            sheetCount = Equivalent(sheetCount, paperSize);
 
                             for (int j = 0; j < cutEnableList.Count; j++)
                             {
@@ -3491,13 +3488,13 @@ namespace VelleVik
 
                                         // For example, d = 7 with n = 2: 7 % 2 = 1, so the cut is
                                         // 7 - (3 + 1) = 3. With d = 8 and n = 4 it is 8 - 2 = 6.
-                                        if (dictValue % 2 == 0)
+                                        if (sheetCount % 2 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 2);
+                                            cutValue = sheetCount - (sheetCount / 2);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 2) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 2) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item9;
@@ -3506,13 +3503,13 @@ namespace VelleVik
 
                                     case 1:
 
-                                        if (dictValue % 4 == 0)
+                                        if (sheetCount % 4 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 4);
+                                            cutValue = sheetCount - (sheetCount / 4);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 4) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 4) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item10;
@@ -3521,13 +3518,13 @@ namespace VelleVik
 
                                     case 2:
         
-                                        if (dictValue % 6 == 0)
+                                        if (sheetCount % 6 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 6);
+                                            cutValue = sheetCount - (sheetCount / 6);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 6) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 6) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item11;
@@ -3536,13 +3533,13 @@ namespace VelleVik
 
                                     case 3:
 
-                                        if (dictValue % 8 == 0)
+                                        if (sheetCount % 8 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 8);
+                                            cutValue = sheetCount - (sheetCount / 8);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 8) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 8) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item12;
@@ -3551,13 +3548,13 @@ namespace VelleVik
 
                                     case 4:
 
-                                        if (dictValue % 9 == 0)
+                                        if (sheetCount % 9 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 9);
+                                            cutValue = sheetCount - (sheetCount / 9);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 9) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 9) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item13;
@@ -3566,13 +3563,13 @@ namespace VelleVik
 
                                     case 5:
 
-                                        if (dictValue % 16 == 0)
+                                        if (sheetCount % 16 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 16);
+                                            cutValue = sheetCount - (sheetCount / 16);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 16) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 16) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item14;
@@ -3581,13 +3578,13 @@ namespace VelleVik
 
                                     case 6:
 
-                                        if (dictValue % 2 == 0)
+                                        if (sheetCount % 2 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 2);
+                                            cutValue = sheetCount - (sheetCount / 2);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 2) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 2) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item15;
@@ -3596,13 +3593,13 @@ namespace VelleVik
 
                                     case 7:
 
-                                        if (dictValue % 4 == 0)
+                                        if (sheetCount % 4 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 4);
+                                            cutValue = sheetCount - (sheetCount / 4);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 4) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 4) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item16;
@@ -3611,13 +3608,13 @@ namespace VelleVik
 
                                     case 8:
                                         
-                                        if (dictValue % 8 == 0)
+                                        if (sheetCount % 8 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 8);
+                                            cutValue = sheetCount - (sheetCount / 8);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 8) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 8) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item17;
@@ -3626,13 +3623,13 @@ namespace VelleVik
 
                                     case 9:
 
-                                        if (dictValue % 12 == 0)
+                                        if (sheetCount % 12 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 12);
+                                            cutValue = sheetCount - (sheetCount / 12);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 12) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 12) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item18;
@@ -3641,13 +3638,13 @@ namespace VelleVik
 
                                     case 10:
 
-                                        if (dictValue % 16 == 0)
+                                        if (sheetCount % 16 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 16);
+                                            cutValue = sheetCount - (sheetCount / 16);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 16) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 16) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item19;
@@ -3656,13 +3653,13 @@ namespace VelleVik
 
                                     case 11:
 
-                                        if (dictValue % 18 == 0)
+                                        if (sheetCount % 18 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 18);
+                                            cutValue = sheetCount - (sheetCount / 18);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 18) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 18) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item20;
@@ -3671,13 +3668,13 @@ namespace VelleVik
 
                                     case 12:
 
-                                        if (dictValue % 32 == 0)
+                                        if (sheetCount % 32 == 0)
                                         {
-                                            cutValue = dictValue - (dictValue / 32);
+                                            cutValue = sheetCount - (sheetCount / 32);
                                         }
                                         else
                                         {
-                                            cutValue = dictValue - ((dictValue / 32) + 1);
+                                            cutValue = sheetCount - ((sheetCount / 32) + 1);
                                         }
 
                                         itemTemp = ToolMenuForm.resourceDefine.Item21;

@@ -1009,7 +1009,7 @@ namespace VelleVik
                 // table's column names.
                 string graph = "Graph";
 
-                bool canLooping = true;
+                bool removeColumn = true;
 
                 // For each item of this measure that was selected for charting, the loop makes
                 // sure the table exists and has the prefixed key column and a prefixed item column
@@ -1052,16 +1052,16 @@ namespace VelleVik
                         {
                             if (copyTable.Columns[i].ColumnName.Equals(itemList[j]))
                             {
-                                canLooping = false;
+                                removeColumn = false;
                                 break;
                             }
                         }
-                        if (canLooping)
+                        if (removeColumn)
                         {
                             copyTable.Columns.RemoveAt(i);
                             i--;
                         }
-                        canLooping = true;
+                        removeColumn = true;
                     }
 
                     collection = copyTable.Select();
