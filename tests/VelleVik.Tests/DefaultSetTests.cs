@@ -51,7 +51,7 @@ namespace VelleVik.Tests
             string.Concat(new[] { "AllRadioButton", "GraphListRadioButton", "GraphRadioButton", "ListRadioButton", "JARadioButton" }
                 .Select(n => Ui.Get<RadioButton>(d, n).Checked ? 1 : 0))));
 
-        private static string Label(Form d) => Ui.Read(d, () => Ui.Get<Label>(d, "TotalSetFileLabel").Text);
+        private static string FileLabel(Form d) => Ui.Read(d, () => Ui.Get<Label>(d, "TotalSetFileLabel").Text);
 
         private static void Check(Form d, string list, int index, bool value) => Ui.Do(d, () => Ui.Get<CheckedListBox>(d, list).SetItemChecked(index, value));
 
@@ -83,7 +83,7 @@ namespace VelleVik.Tests
             Ui.Start();
             DefaultSetForm d = Open<DefaultSetForm>("ChangeResultFormMenuItem");
             Assert.Equal(Shipped, State(d));
-            Assert.Equal("Setting file:Set", Label(d));
+            Assert.Equal("Setting file:Set", FileLabel(d));
             Assert.DoesNotContain(Ui.OpenForms(), f => f.GetType().Name == "MessageBoxForm");
         }
 
@@ -152,7 +152,7 @@ namespace VelleVik.Tests
             Ui.Click(d, "ReadMenuItem");
             ChooseFile(PathOf("Other.ini"));
             Assert.Equal(Shipped.Replace("0,5 ", "0,5,6 "), State(d));
-            Assert.Equal("Setting file:Other", Label(d));
+            Assert.Equal("Setting file:Other", FileLabel(d));
             Check(d, "ClassListBox", 0, false);
             Ui.Click(d, "OKButton");
             Assert.Contains("\"Other\"", Answer(DialogResult.Yes));
@@ -175,7 +175,7 @@ namespace VelleVik.Tests
             Check(d, "ClassListBox", 6, true);
             Ui.Click(d, "SaveMenuItem");
             ChooseFile(PathOf("New"));
-            Assert.Equal("Setting file:New", Label(d));
+            Assert.Equal("Setting file:New", FileLabel(d));
             Assert.Contains("Day=1", Text("New.ini"));
             Assert.Equal(Text("VELROTROReportDefaultSetting.ini"), Text("Set.ini"));
             Ui.Click(d, "CancelButtonOriginal");
@@ -207,7 +207,7 @@ namespace VelleVik.Tests
             Check(d, "TotalListBox", 32, true);
             Ui.Click(d, "RestoreDefaultsMenuItem");
             Assert.Equal(Shipped.Replace("0,5 ", "0,2 "), State(d));
-            Assert.Equal("Setting file:Set", Label(d));
+            Assert.Equal("Setting file:Set", FileLabel(d));
             Assert.Equal(PathOf("Set.ini"), Ui.Get<string>(d, "iniFile"));
         }
 
@@ -227,7 +227,7 @@ namespace VelleVik.Tests
             Ui.Click(Ui.WaitForm<ToolMenuForm>(), "ChangeResultFormMenuItem");
             Assert.Contains("not found", Answer());
             DefaultSetForm d = Ui.WaitForm<DefaultSetForm>();
-            Assert.Equal("Setting file: Default", Label(d));
+            Assert.Equal("Setting file: Default", FileLabel(d));
             Ui.Click(d, "OKButton");
             Assert.Contains("Use Save As", Answer());
             Assert.True(Ui.Read(d, () => d.Visible));
@@ -275,7 +275,7 @@ namespace VelleVik.Tests
             ChooseFile(PathOf("Bad.ini"));
             Assert.Contains("not selected as items to total", Answer());
             Assert.False(File.Exists(PathOf("Bad.ini")));
-            Assert.Equal("Setting file:Set", Label(d));
+            Assert.Equal("Setting file:Set", FileLabel(d));
             Assert.Equal(Text("VELROTROReportDefaultSetting.ini"), Text("Set.ini"));
             Check(d, "TotalListBox", 16, true);
             Ui.Click(d, "OKButton");

@@ -16,7 +16,7 @@ namespace VelleVik.Tests
 {
     public class GroupTests
     {
-        private const string Printers = "PrinterGroupMenuItem", Users = "UserGroupMenuItem", Plain = "[Common]\nVersion=1.00\n",
+        private const string Printers = "PrinterGroupMenuItem", Users = "UserGroupMenuItem", CommonSection = "[Common]\nVersion=1.00\n",
             Bad = "The entry is empty or not valid. Enter a correct value.", P1 = "P1(192.168.0.10)", P2 = "P2(192.168.0.11)", Cancel = "CancelButtonOriginal",
             Twice = "This printer is already registered.", TwiceID = "This user ID is already registered.";
 
@@ -42,7 +42,7 @@ namespace VelleVik.Tests
             Act(g, "RenameMenu", $"Floor2/East/{P1}");
             Enter("P3", "10.0.0.5");
             Close(g, "OKButton");
-            Assert.Equal(Plain + "[PrinterSeries_1]\nSeries=\"NoGroup\"\nPrinterNum=0\n"
+            Assert.Equal(CommonSection + "[PrinterSeries_1]\nSeries=\"NoGroup\"\nPrinterNum=0\n"
                 + "[PrinterSeries_2]\nSeries=\"Floor2\",\"East\"\nPrinterNum=2\nPrinter_1=\"P3\",\"10.0.0.5\"\nPrinter_2=\"P2\",\"LPT1\"\n", Ini("PrnGrp.ini"));
             Expect(Open(Printers), "Printers[Floor2[East[P3(10.0.0.5),P2(LPT1)]],NoGroup]");
         }
@@ -69,7 +69,7 @@ namespace VelleVik.Tests
             Expect(g, $"Printers[NoGroup,Floor2[{P1},{P2}]]");
             Close(g, "OKButton");
             string saved = Ini("PrnGrp.ini");
-            Assert.Equal(Plain + "[PrinterSeries_1]\nSeries=\"NoGroup\"\nPrinterNum=0\n"
+            Assert.Equal(CommonSection + "[PrinterSeries_1]\nSeries=\"NoGroup\"\nPrinterNum=0\n"
                 + "[PrinterSeries_2]\nSeries=\"Floor2\"\nPrinterNum=2\nPrinter_1=\"P1\",\"192.168.0.10\"\nPrinter_2=\"P2\",\"192.168.0.11\"\n", saved);
             g = Open(Printers);
             Act(g, "DeleteMenu", "Floor2");
@@ -105,7 +105,7 @@ namespace VelleVik.Tests
             Assert.Equal("Do you want to delete the selected user ID?", Ui.Answer(DialogResult.Yes));
             Expect(g, "UserIDs[NoGroup[0,1879048192],Team,Support[1000000003]]");
             Close(g, "OKButton");
-            Assert.Equal(Plain + "[UserIDSeries_1]\nSeries=\"NoGroup\"\nUserIDNum=2\nUserID_1=\"0\"\nUserID_2=\"1879048192\"\n"
+            Assert.Equal(CommonSection + "[UserIDSeries_1]\nSeries=\"NoGroup\"\nUserIDNum=2\nUserID_1=\"0\"\nUserID_2=\"1879048192\"\n"
                 + "[UserIDSeries_2]\nSeries=\"Team\"\nUserIDNum=0\n[UserIDSeries_3]\nSeries=\"Support\"\nUserIDNum=1\nUserID_1=\"1000000003\"\n", Ini("UserGrp.ini"));
             Expect(Open(Users), "UserIDs[Team,Support[1000000003],NoGroup[0,1879048192]]");
         }
@@ -203,10 +203,10 @@ namespace VelleVik.Tests
 
         // Names with a comma, the last in its path: West, 2F alone, and A,B in Bldg; Bldg2 beside
         // Bldg's 2, whose names joined read the same.
-        private static readonly string Commas = Plain + "[PrinterSeries_1]\nSeries=\"West, 2F\"\nPrinterNum=1\nPrinter_1=\"W1\",\"LPT1\"\n"
+        private static readonly string Commas = CommonSection + "[PrinterSeries_1]\nSeries=\"West, 2F\"\nPrinterNum=1\nPrinter_1=\"W1\",\"LPT1\"\n"
             + "[PrinterSeries_2]\nSeries=\"Bldg\",\"A,B\"\nPrinterNum=1\nPrinter_1=\"A1\",\"LPT2\"\n[PrinterSeries_3]\nSeries=\"Bldg\",\"2\"\nPrinterNum=1\nPrinter_1=\"B2\",\"LPT3\"\n"
             + "[PrinterSeries_4]\nSeries=\"Bldg2\"\nPrinterNum=1\nPrinter_1=\"C1\",\"LPT4\"\n[PrinterSeries_5]\nSeries=\"NoGroup\"\nPrinterNum=0\n",
-            CommaUsers = Plain + "[UserIDSeries_1]\nSeries=\"West, 2F\"\nUserIDNum=1\nUserID_1=\"1000000001\"\n"
+            CommaUsers = CommonSection + "[UserIDSeries_1]\nSeries=\"West, 2F\"\nUserIDNum=1\nUserID_1=\"1000000001\"\n"
             + "[UserIDSeries_2]\nSeries=\"A,B\"\nUserIDNum=1\nUserID_1=\"1000000002\"\n[UserIDSeries_3]\nSeries=\"NoGroup\"\nUserIDNum=2\nUserID_1=\"0\"\nUserID_2=\"1879048192\"\n";
 
         [Fact]
@@ -226,10 +226,10 @@ namespace VelleVik.Tests
             Assert.Equal(OnPort.Replace("\"P2\"", "\"P5\""), Ini("PrnGrp.ini"));
         }
 
-        private const string OnPort = Plain + "[PrinterSeries_1]\nSeries=\"Floor1\"\nPrinterNum=1\nPrinter_1=\"P2\",\"LPT2\"\n[PrinterSeries_2]\nSeries=\"NoGroup\"\nPrinterNum=0\n";
+        private const string OnPort = CommonSection + "[PrinterSeries_1]\nSeries=\"Floor1\"\nPrinterNum=1\nPrinter_1=\"P2\",\"LPT2\"\n[PrinterSeries_2]\nSeries=\"NoGroup\"\nPrinterNum=0\n";
 
         // PrnGrp.ini as GroupForm writes it: G1 with 11 printers, G2..G10 empty, NoGroup in the 11th section.
-        private static readonly string Eleven = Plain
+        private static readonly string Eleven = CommonSection
             + "[PrinterSeries_1]\nSeries=\"G1\"\nPrinterNum=11\n" + string.Concat(Enumerable.Range(1, 11).Select(i => $"Printer_{i}=\"Q{i}\",\"LPT{i}\"\n"))
             + string.Concat(Enumerable.Range(2, 9).Select(i => $"[PrinterSeries_{i}]\nSeries=\"G{i}\"\nPrinterNum=0\n"))
             + "[PrinterSeries_11]\nSeries=\"NoGroup\"\nPrinterNum=1\nPrinter_1=\"Z\",\"LPT1\"\n";
@@ -328,14 +328,14 @@ namespace VelleVik.Tests
             Ui.Move(a.X, a.Y);
             Action<bool> ctrl = press => { if (copy) Ui.Key(0xffe3, press); };
             ctrl(true);
-            Ui.Button(true);
+            Ui.LeftButton(true);
             // The drag takes the node under the mouse once it has moved a few pixels: first along the
             // row. It ends resting on the target, as a hand does, so the drop reads the target there.
             for (int i = 0; i <= 6; i++)
             {
                 Ui.Move(i == 0 ? a.X + 12 : a.X + (b.X - a.X) * Math.Min(i, 4) / 4 + i / 5, a.Y + (b.Y - a.Y) * Math.Min(i, 4) / 4);
             }
-            Ui.Button(false);
+            Ui.LeftButton(false);
             ctrl(false);
             if (expected != null)
             {

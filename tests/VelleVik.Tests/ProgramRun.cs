@@ -270,7 +270,7 @@ namespace VelleVik.Tests
         [DllImport(Xtst)] private static extern int XTestFakeKeyEvent(IntPtr d, uint keycode, bool press, UIntPtr delay);
 
         /// <summary>Sends one real input event through the X server (XTEST), then pauses.</summary>
-        private static void X(Action<IntPtr> send)
+        private static void SendEvent(Action<IntPtr> send)
         {
             IntPtr x = XOpenDisplay(null);
             send(x);
@@ -278,12 +278,12 @@ namespace VelleVik.Tests
             Thread.Sleep(150);
         }
 
-        public static void Key(int keysym, bool press) => X(x => XTestFakeKeyEvent(x, XKeysymToKeycode(x, (IntPtr)keysym), press, UIntPtr.Zero));
+        public static void Key(int keysym, bool press) => SendEvent(x => XTestFakeKeyEvent(x, XKeysymToKeycode(x, (IntPtr)keysym), press, UIntPtr.Zero));
 
-        public static void Move(int px, int py) => X(x => XTestFakeMotionEvent(x, -1, px, py, UIntPtr.Zero));
+        public static void Move(int px, int py) => SendEvent(x => XTestFakeMotionEvent(x, -1, px, py, UIntPtr.Zero));
 
         /// <summary>Presses or releases the left mouse button.</summary>
-        public static void Button(bool press) => X(x => XTestFakeButtonEvent(x, 1, press, UIntPtr.Zero));
+        public static void LeftButton(bool press) => SendEvent(x => XTestFakeButtonEvent(x, 1, press, UIntPtr.Zero));
 
         /// <summary>
         /// Clicks the middle of control with the real mouse, as a user does, without waiting; that
@@ -295,8 +295,8 @@ namespace VelleVik.Tests
             Point middle = Read(control, () => control.PointToScreen(new Point(control.Width / 2, control.Height / 2)));
             Assert.True(Read(form, () => form.RectangleToScreen(form.ClientRectangle)).Contains(middle), control.Name + " lies outside its window");
             Move(middle.X, middle.Y);
-            Button(true);
-            Button(false);
+            LeftButton(true);
+            LeftButton(false);
         }
 
         /// <summary>Ends the program if it still runs.</summary>

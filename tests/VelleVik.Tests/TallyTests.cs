@@ -19,7 +19,7 @@ namespace VelleVik.Tests
         /// <summary>The shared group files and logs, the log folder named in the config.</summary>
         private static void Prepare(string folder) => Config.UseSampleData(folder, true);
 
-        private static string R(string key) => ResourceUtil.GetResourceString(key);
+        private static string Resource(string key) => ResourceUtil.GetResourceString(key);
 
         /// <summary>
         /// Clicks Tally on the main window (started unless menu is given) and answers the notice
@@ -35,11 +35,11 @@ namespace VelleVik.Tests
                 menu = Ui.WaitForm<ToolMenuForm>();
             }
             Ui.Click(menu, "TotalButton");
-            Assert.Equal(R("Message_30") + warning, Ui.Answer().Trim());
+            Assert.Equal(Resource("Message_30") + warning, Ui.Answer().Trim());
             return Ui.WaitForm<TotalSetForm>();
         }
 
-        private static T C<T>(TotalSetForm dlg, string name) => Ui.Get<T>(dlg, name);
+        private static T Get<T>(TotalSetForm dlg, string name) => Ui.Get<T>(dlg, name);
 
         private static void Check(CheckedListBox box, params string[] names)
         {
@@ -53,7 +53,7 @@ namespace VelleVik.Tests
 
         private static TreeNode[] Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
 
-        private static TreeNode Node(TotalSetForm dlg, string text) => Nodes(C<TreeView>(dlg, "PrinterTree").Nodes).First(n => n.Text.StartsWith(text));
+        private static TreeNode Node(TotalSetForm dlg, string text) => Nodes(Get<TreeView>(dlg, "PrinterTree").Nodes).First(n => n.Text.StartsWith(text));
 
         /// <summary>
         /// Picks the period, the classifications and (in Select mode) the items, and clears the
@@ -63,16 +63,16 @@ namespace VelleVik.Tests
         {
             Ui.Do(dlg, () =>
             {
-                C<DateTimePicker>(dlg, "StartDateTime").Value = start;
-                C<DateTimePicker>(dlg, "EndDateTime").Value = end;
-                Check(C<CheckedListBox>(dlg, "ClassListBox"), classes);
-                C<RadioButton>(dlg, "SelectRadioButton").PerformClick();
-                Check(C<CheckedListBox>(dlg, "TotalListBox"), items);
+                Get<DateTimePicker>(dlg, "StartDateTime").Value = start;
+                Get<DateTimePicker>(dlg, "EndDateTime").Value = end;
+                Check(Get<CheckedListBox>(dlg, "ClassListBox"), classes);
+                Get<RadioButton>(dlg, "SelectRadioButton").PerformClick();
+                Check(Get<CheckedListBox>(dlg, "TotalListBox"), items);
                 foreach (string unit in new[] { "Sheets", "Fees", "Time", "Pages", "Jobs" })
                 {
-                    if (C<CheckedListBox>(dlg, "GraphList" + unit).CheckedItems.Cast<object>().Any(item => !items.Contains(item.ToString())))
+                    if (Get<CheckedListBox>(dlg, "GraphList" + unit).CheckedItems.Cast<object>().Any(item => !items.Contains(item.ToString())))
                     {
-                        C<CheckBox>(dlg, unit + "CheckBox").Checked = false;
+                        Get<CheckBox>(dlg, unit + "CheckBox").Checked = false;
                     }
                 }
             });
@@ -113,11 +113,11 @@ namespace VelleVik.Tests
 
         private static void DialogOpensWithPrinterTreeLogsAndDefaultSettingsBody()
         {
-            TotalSetForm dlg = Open(warning: "\n" + R("Message_40") + "\n(" + Path.Combine(Ui.Folder, "logs", "bad.csv") + ")");
+            TotalSetForm dlg = Open(warning: "\n" + Resource("Message_40") + "\n(" + Path.Combine(Ui.Folder, "logs", "bad.csv") + ")");
             Assert.Equal(new[] { "-All Printers", "-Floor1", "+P1(192.168.0.10):2026/10~2026/11", "+P2(192.168.0.11):2026/10~2026/11", "-NoGroup", "+P4(USB002):2026/11", "+P3(USB001):2026/10~2026/12" },
-                Ui.Read(dlg, () => Nodes(C<TreeView>(dlg, "PrinterTree").Nodes).Select(n => (n.Checked ? "+" : "-") + n.Text).ToArray()));
-            Assert.Equal(new[] { "Printer,Month", "Cost,Job Count,Printed Sheets,Color Pages,Monochrome Pages", R("FileNameDefault") },
-                Ui.Read(dlg, () => new[] { Checked(C<CheckedListBox>(dlg, "ClassListBox")), Checked(C<CheckedListBox>(dlg, "TotalListBox")), C<Label>(dlg, "TotalSetFileLabel").Text }));
+                Ui.Read(dlg, () => Nodes(Get<TreeView>(dlg, "PrinterTree").Nodes).Select(n => (n.Checked ? "+" : "-") + n.Text).ToArray()));
+            Assert.Equal(new[] { "Printer,Month", "Cost,Job Count,Printed Sheets,Color Pages,Monochrome Pages", Resource("FileNameDefault") },
+                Ui.Read(dlg, () => new[] { Checked(Get<CheckedListBox>(dlg, "ClassListBox")), Checked(Get<CheckedListBox>(dlg, "TotalListBox")), Get<Label>(dlg, "TotalSetFileLabel").Text }));
         }
 
         [Fact]
@@ -136,16 +136,16 @@ namespace VelleVik.Tests
         private static void SettingFileAndLogFilesAreReadThroughTheirDialogsBody()
         {
             TotalSetForm dlg = Open();
-            Assert.False(Ui.Read(dlg, () => Nodes(C<TreeView>(dlg, "PrinterTree").Nodes).Any(n => n.Text.StartsWith("P3"))));
+            Assert.False(Ui.Read(dlg, () => Nodes(Get<TreeView>(dlg, "PrinterTree").Nodes).Any(n => n.Text.StartsWith("P3"))));
             Ui.Click(dlg, "ReadTotalSettingFileButton");
             Ui.ChooseFile(Path.Combine(Ui.Folder, "mine.ini"));
-            Ui.Until(() => Ui.Read(dlg, () => C<Label>(dlg, "TotalSetFileLabel").Text) == R("TotalSetLabelFileName") + "mine");
+            Ui.Until(() => Ui.Read(dlg, () => Get<Label>(dlg, "TotalSetFileLabel").Text) == Resource("TotalSetLabelFileName") + "mine");
             Assert.Equal(new[] { "User Name,Month", "Cost,Job Count,Printed Sheets,Color Pages,Monochrome Pages,A4 Sheets" },
-                Ui.Read(dlg, () => new[] { Checked(C<CheckedListBox>(dlg, "ClassListBox")), Checked(C<CheckedListBox>(dlg, "TotalListBox")) }));
+                Ui.Read(dlg, () => new[] { Checked(Get<CheckedListBox>(dlg, "ClassListBox")), Checked(Get<CheckedListBox>(dlg, "TotalListBox")) }));
             Assert.DoesNotContain(Ui.OpenForms(), form => form.GetType().Name == "MessageBoxForm");
             Ui.Click(dlg, "FileSetButton");
             Ui.ChooseFile(Path.Combine(Ui.Folder, "counter.csv"));
-            Ui.Until(() => Ui.Read(dlg, () => Nodes(C<TreeView>(dlg, "PrinterTree").Nodes).Any(n => n.Text.StartsWith("P3"))));
+            Ui.Until(() => Ui.Read(dlg, () => Nodes(Get<TreeView>(dlg, "PrinterTree").Nodes).Any(n => n.Text.StartsWith("P3"))));
             Assert.Equal("NoGroup True P3(USB001):2026/10~2026/12", Ui.Read(dlg, () => Node(dlg, "P3").Parent.Text + " " + Node(dlg, "P3").Checked + " " + Node(dlg, "P3").Text));
         }
 
@@ -205,23 +205,23 @@ namespace VelleVik.Tests
                 {
                     Node(dlg, printer).Checked = false;
                 }
-                C<DateTimePicker>(dlg, "StartDateTime").Value = new DateTime(2026, 12, 1);
-                C<DateTimePicker>(dlg, "EndDateTime").Value = new DateTime(2026, 11, 30);
-                Check(C<CheckedListBox>(dlg, "ClassListBox"));
-                Check(C<CheckedListBox>(dlg, "TotalListBox"));
+                Get<DateTimePicker>(dlg, "StartDateTime").Value = new DateTime(2026, 12, 1);
+                Get<DateTimePicker>(dlg, "EndDateTime").Value = new DateTime(2026, 11, 30);
+                Check(Get<CheckedListBox>(dlg, "ClassListBox"));
+                Check(Get<CheckedListBox>(dlg, "TotalListBox"));
             });
             Ui.Click(dlg, "OKButton");
-            Assert.Equal(string.Join("\n", R("Message_25"), R("Message_4"), R("Message_26"), R("Message_27"), R("Message_15")), Ui.Answer());
+            Assert.Equal(string.Join("\n", Resource("Message_25"), Resource("Message_4"), Resource("Message_26"), Resource("Message_27"), Resource("Message_15")), Ui.Answer());
             // All fixed but a graph item (Printed Sheets) left out of the items.
             Ui.Do(dlg, () =>
             {
                 Node(dlg, "P1").Checked = true;
-                C<DateTimePicker>(dlg, "StartDateTime").Value = new DateTime(2026, 11, 1);
-                Check(C<CheckedListBox>(dlg, "ClassListBox"), "Printer");
-                Check(C<CheckedListBox>(dlg, "TotalListBox"), "Cost", "Job Count");
+                Get<DateTimePicker>(dlg, "StartDateTime").Value = new DateTime(2026, 11, 1);
+                Check(Get<CheckedListBox>(dlg, "ClassListBox"), "Printer");
+                Check(Get<CheckedListBox>(dlg, "TotalListBox"), "Cost", "Job Count");
             });
             Ui.Click(dlg, "OKButton");
-            Assert.Equal(R("Message_15"), Ui.Answer());
+            Assert.Equal(Resource("Message_15"), Ui.Answer());
             Assert.True(Ui.Read(dlg, () => dlg.Visible && dlg.Enabled));
             Assert.DoesNotContain(Ui.OpenForms(), form => form is ResultForm || form is WaitDialog);
         }
