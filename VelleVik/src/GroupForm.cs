@@ -186,14 +186,14 @@ namespace VelleVik
                     // Printer mode keeps PrnGrp.ini in the executable's folder and creates the
                     // printer input form up front; DragDrop uses that form for its duplicate
                     // warning.
-                    fileName = FileUtil.ExePath + Path.DirectorySeparatorChar + FileUtil.PRINTER_GROUP_FILE;
+                    fileName = FileUtil.PRINTER_GROUP_FILE_FULLPATH;
                     printerNameInputForm = new PrinterNameInputForm(null);
                 }
                 else
                 {
                     //ユーザIDのみのグループ編集
                     this.Text = ResourceUtil.GetResourceString("GroupTitle_1", true);
-                    fileName = FileUtil.ExePath + Path.DirectorySeparatorChar + FileUtil.USER_GROUP_FILE;
+                    fileName = FileUtil.USER_GROUP_FILE_FULLPATH;
                     // User mode uses UserGrp.ini. userIDInputForm being non-null is what DragDrop
                     // checks to choose the user warning over the printer one.
                     userIDInputForm = new NameInputForm(1, null);

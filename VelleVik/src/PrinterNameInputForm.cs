@@ -1018,8 +1018,8 @@ namespace VelleVik
 
             TraceUtil.WriteLog(TraceEventType.Information,
                 e.KeyValue.ToString());
-            // Shift alone, and 8 or 9 with Shift as the only modifier, are
-            // suppressed. KeyUp strips parentheses anyway, whatever keys produced them.
+            // Shift alone, and 8 or 9 with Shift as the only modifier, are suppressed. KeyUp strips
+            // parentheses anyway, whatever keys produced them.
             if (e.KeyCode == Keys.ShiftKey || (e.Modifiers == Keys.Shift && (e.KeyCode == Keys.D8 || e.KeyCode == Keys.D9)))
             {
                e.SuppressKeyPress = true;

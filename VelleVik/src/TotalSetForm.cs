@@ -1003,7 +1003,7 @@ namespace VelleVik
                 //所属のあるプリンタはその所属の下に、所属なしのプリンタは最後に表示される
 
                 //iniFile内のすべてのsectionNameを取得する
-                iniPath = FileUtil.ExePath + Path.DirectorySeparatorChar + FileUtil.PRINTER_GROUP_FILE;
+                iniPath = FileUtil.PRINTER_GROUP_FILE_FULLPATH;
                 // Without the group settings file the dialog cannot be built, so construction
                 // stops with code 0019.
                 if (!File.Exists(iniPath)) { TraceUtil.WriteLog(TraceEventType.Error, "ErrorCode=0019"); throw new MyApplicationException("0019"); }
@@ -2103,7 +2103,8 @@ namespace VelleVik
 
             //同じ項目を持つグラフリストのチェック状態を連動させる
             int index;
-            // FindStringExact returns ListBox.NoMatches when no item matches; its comparison ignores case.
+            // FindStringExact returns ListBox.NoMatches when no item matches; its comparison ignores
+            // case.
             index = GraphListSheets.FindStringExact(totalItemcheck);
             if (index != ListBox.NoMatches)
             {
